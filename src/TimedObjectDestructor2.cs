@@ -33,7 +33,7 @@ public class TimedObjectDestructor2 : MonoBehaviour {
 	void DestroyNow() {
 		VictoryTerms vic = GameObject.Find("Camera").GetComponent<VictoryTerms>();
 		// Each expiring reward counts one defeated enemy for the victory check.
-		vic.enemies++;
+		vic.enemies--;
 		DestroyObject(gameObject);
 	}
 }

@@ -64,7 +64,7 @@ public class VictoryTerms : MonoBehaviour
     /// </summary>
     private void ResetPowerUps()
     {
-        BuildingManager2.removeClick();
+        StartCoroutine(BuildingManager2.removeClick());
         SelectionData2.selected = null;
         ServiceData.powerUps[0] = false;
         ServiceData.powerUps[1] = false;
