@@ -178,7 +178,7 @@ public static class Host
 		if (Ui.Root)
 		{
 			PanelType[] panels = Ui.Root.GetComponentsInChildren<PanelType>();
-			sb.AppendLine("panels: " + string.Join(", ", panels.Select(p => p.type.ToString())));
+			sb.AppendLine("panels: " + (panels.Length == 0 ? "none" : string.Join(", ", panels.Select(p => p.type.ToString()))));
 			foreach (PanelType p in panels)
 				Widgets(sb, p.transform, p.type.ToString());
 		}
@@ -202,6 +202,9 @@ public static class Host
 			}
 			sb.AppendLine("levels: " + string.Join("; ", marks));
 		}
+		if (Application.loadedLevel >= 2 && Application.loadedLevel <= 32)
+			foreach (string line in Levels.Describe())
+				sb.AppendLine(line);
 		foreach (GuiCall g in Engine.Gui)
 			sb.AppendLine(string.Format(inv, "gui {0} \"{1}\" at {2:0},{3:0} {4:0}x{5:0}{6}", g.Kind, Short(g.Text), g.Rect.x, g.Rect.y, g.Rect.width, g.Rect.height,
 				g.Color.a < 1 ? string.Format(inv, " alpha {0:0.####}", g.Color.a) : ""));

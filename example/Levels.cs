@@ -9,18 +9,19 @@ public static class Levels
 {
 	// One row per map level (scene = map level + 1): "term value [hades] | waves". Terms: 1 kill value
 	// monsters, 2 survive value seconds, 3 hold value gold, 4 every wave, 5 kill the boss. Waves split by
-	// ';', entries by ',': "name*count" or "name*count@way". The first wave comes after 5 s, each later
+	// ';', entries by ',': "name*count" or "name*count@way". Map level 1 has the six waves that the tutorial's
+	// steps 9 and 13 wait for (waves 2 and 5). The first wave comes after 5 s, each later
 	// entry 15 s (within a wave 1 s) after the one before it has started.
 	static readonly string[] Rows = {
-		/*  1 */ "4 0 | Kentavr1*4; Kentavr1*6; Kentavr1*8",
+		/*  1 */ "4 0 | Kentavr1*4; Kentavr1*5; Kentavr1*6; Kentavr1*6; Kentavr1*8; Kentavr1*8",
 		/*  2 */ "4 0 | Kentavr1*6; Kris*6; Kentavr1*6,Kris*4; Kris*10",
 		/*  3 */ "1 25 | Kris*6; Kentavr1*8; Mino1*4,Kris*6; Mino1*6; Kentavr1*10",
 		/*  4 */ "4 0 | Mino1*4; Kentavr2*6; Mino1*6,Kris*6; Kentavr2*8; Mino2*4",
 		/*  5 */ "1 25 | Kentavr1*6; Harpy*2; Mino1*6; Kentavr2*6,Harpy*2; Mino2*6; Kentavr2*8",
-		/*  6 */ "3 600 | Mino1*6; Kentavr2*8; Mino2*6; Kentavr2*6,Mino1*6; Mino2*8; Kentavr2*10; Mino3*4",
+		/*  6 */ "3 500 | Mino1*6; Kentavr2*8; Mino2*6; Kentavr2*6,Mino1*6; Mino2*8; Kentavr2*10; Mino3*4",
 		/*  7 */ "4 0 | statue*6; Mino1*6; statue*8,Kris*6; Mino2*6; statue*10; Mino3*5",
 		/*  8 */ "2 150 | Kentavr2*8; Harpy*3; Mino2*6; statue*8; Kentavr3*6; Mino3*6; Kentavr2*10; Mino2*10; Kentavr3*10; Mino3*8",
-		/*  9 */ "3 900 hades | Mino1*6; sat1*2; Mino2*6; Mino1*6,sat1*2; Mino3*6; Mino2*8; sat1*4; Mino3*8",
+		/*  9 */ "3 800 hades | Mino1*6; sat1*2; Mino2*6; Mino1*6,sat1*2; Mino3*6; Mino2*8; sat1*4; Mino3*8",
 		/* 10 */ "5 0 | titanfirst*1,Kris*6; Mino1*6; skeleton1*8; Mino2*6; skeleton2*8; Mino3*6",
 		/* 11 */ "4 0 | Kentavr2*8; Mino2*6; skeleton2*8; Kentavr3*8; Mino3*6; skeleton3*6; Kentavr3*10",
 		/* 12 */ "1 40 | skeleton1*10; skeleton2*8; Mino2*8; skeleton3*6; Kentavr3*8; Mino3*8; skeleton3*8",
@@ -30,13 +31,13 @@ public static class Levels
 		/* 16 */ "4 0 | wood*6; lizard*6; wood*8; golem*6; wood*10; lizard*8; golem*8",
 		/* 17 */ "1 45 | Kentavr3*8; wood*8; golem*6; Kentavr3*10; wood*10; golem*8; lamiya*6",
 		/* 18 */ "2 180 | wood*8; Grifon*2; lizard*8; golem*8; wood*10; Grifon*3; lizard*10; golem*10; wood*12; lizard*12; golem*12; wood*14",
-		/* 19 */ "3 1000 | golem*8; lava*4; lizard*8; golem*10; lava*6; lizard*10; golem*12; lava*8",
+		/* 19 */ "3 850 | golem*8; lava*4; lizard*8; golem*10; lava*6; lizard*10; golem*12; lava*8",
 		/* 20 */ "5 0 | lizard*6; golem*8; dragonboss*1; lava*6; lizard*10; golem*10",
 		/* 21 */ "4 0 | skeleton2*8; wood2*4; skeleton3*6; wood2*6; lamiya*8; skeleton3*8; wood2*8",
 		/* 22 */ "1 50 | lamiya*8; skeleton2*10; wood2*6; lamiya*10; skeleton3*8; wood2*8; lamiya*12",
 		/* 23 */ "2 180 | skeleton3*8; Grifon*2; wood2*6; lamiya*10; skeleton3*10; Grifon*3; wood2*8; lamiya*12; skeleton3*12; wood2*10; lamiya*14; skeleton3*14",
 		/* 24 */ "4 0 | lamiya*8; wood2*6; skeleton3*10; lamiya*10; wood2*8; skeleton3*12; lamiya*12",
-		/* 25 */ "3 1100 | lizard*10; lamiya*8; wood2*6; lizard*12; lamiya*10; wood2*8; lizard*14",
+		/* 25 */ "3 900 | lizard*10; lamiya*8; wood2*6; lizard*12; lamiya*10; wood2*8; lizard*14",
 		/* 26 */ "4 0 | lamiya*6; hydra*1; lizard*8; lamiya*8",
 		/* 27 */ "1 60 | golem*10; lava*6; lizard*10; golem*12; lava*8; lizard*12; lava*10",
 		/* 28 */ "4 0 | lava*6; golem*10; lizard*12; lava*8; golem*12; lizard*14; lava*10",
@@ -116,11 +117,11 @@ public static class Levels
 
 		GameObject cube = Host.Make("Cube", new Vector3(25, -0.5f, 40));
 		cube.transform.localScale = new Vector3(50, 1, 80);
-		cube.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = "ground" + map };
+		cube.AddComponent<MeshRenderer>().material = Prefabs.Mat("ground" + map);
 		Host.Box(cube, Vector3.one);
 
 		GameObject target = Host.Make("Target", new Vector3(25, 1, 52));
-		target.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = "temple" };
+		target.AddComponent<MeshRenderer>().material = Prefabs.Mat("temple");
 		Health2 lives = target.AddComponent<Health2>();
 		lives.building = true;
 		lives.healthEasy = 20;
@@ -156,7 +157,7 @@ public static class Levels
 		wm.AddComponent<WaypointManager2>().wp = new[] { 0, 3, 5, 7 }.Select(first => new WaypointManager2.AllWay { waypoints = road.Skip(first).ToArray() }).ToArray();
 
 		GameObject zeus = Host.Make("Zeus", new Vector3(25, 0, 27));
-		zeus.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = "lightning" };
+		zeus.AddComponent<MeshRenderer>().material = Prefabs.Mat("lightning");
 		GameObject bm = Host.Make("Building Manager");
 		foreach (Vector2 f in Flags)
 			Host.Box(Host.Make("Flag", At(f, 0.5f), bm.transform, 9), new Vector3(3, 1, 3));
@@ -178,34 +179,42 @@ public static class Levels
 		Host.Make("2", new Vector3(0, 0, 4), places.transform);
 		places.AddComponent<BuildTowers>().towerPlace = Prefabs.Place;
 		GameObject water = Host.Make("Water", new Vector3(2, 0, 40));
-		water.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = "water" };
+		water.AddComponent<MeshRenderer>().material = Prefabs.Mat("water");
 		water.AddComponent<AnimateTiledTexture>();
 	}
 
-	// What the level shows, for the host's show: flags, towers, monsters and the target at their screen points.
+	// What the level shows, for the host's show: its victory term, the flags (numbered in the table's order, left out
+	// while a tower stands on them), towers, target and monsters at their screen points.
 	public static string[] Describe()
 	{
 		List<string> lines = new List<string>();
 		Camera cam = Camera.main;
 		GameObject bm = GameObject.Find("Building Manager");
-		if (!cam || !bm)
+		VictoryTerms vt = cam ? cam.GetComponent<VictoryTerms>() : null;
+		if (!bm || !vt)
 			return lines.ToArray();
 		Func<Transform, string> at = t => {
 			Vector3 s = cam.WorldToScreenPoint(t.position);
 			return string.Format(CultureInfo.InvariantCulture, "{0:0},{1:0}", s.x, s.y);
 		};
+		float left = vt.time - (Time.timeSinceLevelLoad - GameObject.Find("Spawn Point").GetComponent<SpawnPoint2>().levelStartTime);
+		string[] terms = { "", "kill " + Mathf.Max(0, vt.enemies) + " more", "survive " + vt.time + " s (" + Mathf.Max(0, Mathf.CeilToInt(left)) + " to go)", "hold " + vt.money + " gold", "every wave (" + vt.wave + " monsters to go)", "kill the boss" };
+		lines.Add("victory term " + vt.termUsed + ": " + terms[vt.termUsed] + "; zoom " + cam.orthographicSize.ToString(CultureInfo.InvariantCulture));
 		int flag = 0;
 		foreach (Transform t in bm.transform)
 		{
 			TurretAI2 ai = t.GetComponent<TurretAI2>();
-			if (t.name == "Flag" && ++flag > 0 && t.position.y > -1000)
-				lines.Add("flag " + flag + " at " + at(t));
-			else if (t.name != "Flag")
+			if (t.name != "Flag")
 				lines.Add("tower " + t.name + (ai ? " level " + (ai.towerLevel + 1) : "") + " at " + at(t));
+			else
+			{
+				flag++;
+				if (t.position.y > -1000)
+					lines.Add("flag " + flag + " at " + at(t));
+			}
 		}
 		GameObject target = GameObject.Find("Target");
-		if (target)
-			lines.Add("target lives " + target.GetComponent<Health2>().health + " at " + at(target.transform));
+		lines.Add("target lives " + target.GetComponent<Health2>().health + " at " + at(target.transform));
 		List<Health2> monsters = UnityEngine.Object.FindObjectsOfType<Health2>().Where(h => h.unit).ToList();
 		lines.Add("monsters " + monsters.Count);
 		foreach (Health2 h in monsters.Take(20))

@@ -1,5 +1,4 @@
 // Part of the console host that plays the engine's part: the main menu (33), the map (1) and the credits (34).
-using System;
 using UnityEngine;
 using P = PanelType.Type;
 

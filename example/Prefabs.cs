@@ -1,24 +1,26 @@
 // Part of the console host that plays the engine's part: the assets the scripts load by name (Resources.Load) and the level props.
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public static class Prefabs
 {
-	// Walkers (Localisation 40-62: damage low 1, medium 2, high 3; speed slow 3, average 4.5, fast 6):
+	// Walkers (Localisation 40-62: damage low 1, medium 2, high 3; speed slow 2.5, average 4, fast 5.5):
 	// name, health on medium (easy 0.8x, hard 1.3x), speed, lives taken, gold, boss.
 	static readonly (string name, float hp, float speed, int damage, int gold, bool boss)[] Walkers = {
-		("Kentavr1", 60, 6, 1, 6, false), ("Kentavr2", 100, 6, 2, 9, false), ("Kentavr3", 140, 6, 2, 12, false),
-		("kentavr1", 60, 6, 1, 6, false), ("kentavr2", 100, 6, 2, 9, false), ("kentavr3", 140, 6, 2, 12, false),
-		("Kris", 50, 6, 1, 5, false), ("statue", 110, 4.5f, 1, 9, false), ("sat1", 250, 3, 3, 20, false),
-		("Mino1", 120, 4.5f, 2, 10, false), ("Mino2", 160, 4.5f, 2, 13, false), ("Mino3", 200, 4.5f, 2, 16, false),
-		("skeleton1", 70, 4.5f, 1, 6, false), ("skeleton2", 110, 4.5f, 2, 9, false), ("skeleton3", 160, 4.5f, 3, 13, false),
-		("ghost", 150, 4.5f, 2, 12, false), ("golem", 180, 4.5f, 2, 14, false), ("lava", 300, 3, 3, 22, false),
-		("lizard", 150, 4.5f, 2, 12, false), ("dragon", 400, 3, 3, 28, false), ("wood", 170, 4.5f, 2, 13, false),
-		("wood2", 320, 3, 3, 24, false), ("lamiya", 170, 4.5f, 2, 13, false), ("hydra", 300, 3, 3, 20, false),
-		("titanfirst", 1500, 3, 10, 150, true), ("titansecond", 1500, 3, 10, 200, true),
-		("dragonboss", 3000, 3, 10, 250, true), ("titan", 3000, 3, 10, 300, true),
+		("Kentavr1", 45, 5.5f, 1, 6, false), ("Kentavr2", 70, 5.5f, 2, 9, false), ("Kentavr3", 100, 5.5f, 2, 12, false),
+		("kentavr1", 45, 5.5f, 1, 6, false), ("kentavr2", 70, 5.5f, 2, 9, false), ("kentavr3", 100, 5.5f, 2, 12, false),
+		("Kris", 35, 5.5f, 1, 5, false), ("statue", 80, 4, 1, 9, false), ("sat1", 180, 2.5f, 3, 20, false),
+		("Mino1", 85, 4, 2, 10, false), ("Mino2", 115, 4, 2, 13, false), ("Mino3", 140, 4, 2, 16, false),
+		("skeleton1", 50, 4, 1, 6, false), ("skeleton2", 80, 4, 2, 9, false), ("skeleton3", 110, 4, 3, 13, false),
+		("ghost", 100, 4, 2, 12, false), ("golem", 125, 4, 2, 14, false), ("lava", 210, 2.5f, 3, 22, false),
+		("lizard", 105, 4, 2, 12, false), ("dragon", 280, 2.5f, 3, 28, false), ("wood", 120, 4, 2, 13, false),
+		("wood2", 220, 2.5f, 3, 24, false), ("lamiya", 120, 4, 2, 13, false), ("hydra", 200, 2.5f, 3, 20, false),
+		("titanfirst", 900, 2.5f, 10, 150, true), ("titansecond", 900, 2.5f, 10, 200, true),
+		("dragonboss", 1300, 2.5f, 10, 250, true), ("titan", 1500, 2.5f, 10, 300, true),
 	};
-	// Flyers: killed by one swipe (100 damage), so never more health than that.
+	// Flyers: killed by one swipe (100 damage), so never more health than that (hard: 100); one that lived
+	// through a hit would break Health2.OnGUI, which reads the WaypointFollower2 flyers lack.
 	static readonly (string name, float hp, float speed, int damage, int gold)[] Flyers = {
 		("Harpy", 80, 5, 2, 8), ("Grifon", 100, 6, 3, 12),
 	};
@@ -63,18 +65,15 @@ public static class Prefabs
 
 	public static void Register()
 	{
-		foreach (string m in OtherMaterials)
-			Mat(m);
-		foreach (string[] u in Units.Values)
-			if (!Resources.Load("Materials/" + u[2]))
-				Mat(u[2]);
+		foreach (string m in OtherMaterials.Concat(Units.Values.Select(u => u[2])).Distinct())
+			Mat(m, true);
 		Texture2D beam = new Texture2D(4, 4);
 		beam.name = "helios_beam(4x4)";
 		Engine.Register(beam.name, beam);
 		Plane = Engine.NewAsset("gridPlane");
-		Plane.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = "grid" };
+		Plane.AddComponent<MeshRenderer>().material = Mat("grid");
 		Place = Engine.NewAsset("TowerPlace");
-		Place.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = "place" };
+		Place.AddComponent<MeshRenderer>().material = Mat("place");
 
 		// a killed monster leaves this: the floating "+gold", counted by VictoryTerms.enemies when it goes
 		GameObject corpse = Engine.NewAsset("corpse");
@@ -85,11 +84,13 @@ public static class Prefabs
 			f.speed = w.speed;
 			f.maintarget = "Target";
 			f.damage = w.damage;
-			f.delay = 1f;
+			f.delay = 1.5f;
 		}
 		foreach (var w in Flyers)
 		{
-			WaypointFly f = Monster(w.name, w.hp, w.gold, false, corpse).AddComponent<WaypointFly>();
+			GameObject m = Monster(w.name, w.hp, w.gold, false, corpse);
+			m.GetComponent<Health2>().healthHard = 100;
+			WaypointFly f = m.AddComponent<WaypointFly>();
 			f.speedEasy = f.speedMed = f.speedHard = w.speed;
 			f.maintarget = "Target";
 			f.damage = w.damage;
@@ -97,7 +98,7 @@ public static class Prefabs
 		}
 		// scene 14's harpy that drops on a tower: no collider, so swipes and towers leave it alone
 		GameObject harpy = Engine.NewAsset("HarpyForScript");
-		harpy.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = "HarpyForScript" };
+		harpy.AddComponent<MeshRenderer>().material = Mat("HarpyForScript");
 		harpy.AddComponent<FlyToTower>();
 		Engine.Register("Monsters/HarpyForScript", harpy);
 
@@ -110,11 +111,13 @@ public static class Prefabs
 		return v;
 	}
 
-	static Material Mat(string name)
+	// A placeholder material; registered as "Materials/name" when the scripts load it by name.
+	public static Material Mat(string name, bool register = false)
 	{
 		Material m = new Material(Shader.Find("Diffuse"));
 		m.name = name;
-		Engine.Register("Materials/" + name, m);
+		if (register)
+			Engine.Register("Materials/" + name, m);
 		return m;
 	}
 
@@ -124,7 +127,7 @@ public static class Prefabs
 		GameObject m = Engine.NewAsset(name);
 		m.layer = 8;
 		m.tag = "enemy";
-		m.AddComponent<MeshRenderer>().material = new Material(Shader.Find("Diffuse")) { name = name };
+		m.AddComponent<MeshRenderer>().material = Mat(name);
 		Host.Box(m, new Vector3(2, 2, 2));
 		Health2 h = m.AddComponent<Health2>();
 		h.healthEasy = hp * 0.8f;

@@ -1,6 +1,4 @@
 // Part of the console host that plays the engine's part: the persistent objects and the NGUI root with every panel.
-using System;
-using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using A = ClickAction.ActionType;
@@ -23,7 +21,6 @@ public static class Ui
 		am.music = save.AddComponent<AudioSource>();
 		Fill(am);
 		save.AddComponent<OptionsMenu>();
-		save.AddComponent<Tutorial>();
 		save.AddComponent<LevelsCustomScript>();
 		save.AddComponent<TwitterSNSListener>();
 		save.AddComponent<AppInTopExample>();
@@ -175,6 +172,9 @@ public static class Ui
 
 		p = Panel(P.Lose);
 		Button(p, "Map", A.New);
+
+		// Added last, so the HUD has heard of a loaded level before the tutorial swaps in the tower panel.
+		save.AddComponent<Tutorial>();
 	}
 
 	// A panel under the root, named "Panel - Type"; only the main menu is shown at start.

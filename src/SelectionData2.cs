@@ -221,7 +221,7 @@ public class SelectionData2 : MonoBehaviour {
 					}
 					// Width and height are built from center coordinates rather than sizes, so
 					// this rect grows with the tower's screen position.
-					boundingRect = new Rect(center.x - buttonSize*1.5f, center.y-buttonSize*1.5f, center.x + buttonSize/2f, center.y+buttonSize*0.5f);
+					boundingRect = new Rect(center.x - buttonSize*1.6f, center.y-buttonSize*1.7f, center.x + buttonSize*1.5f, center.y+buttonSize*1.55f);
 				}
 			}
 		}

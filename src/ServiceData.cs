@@ -13,8 +13,9 @@ public class ServiceData : MonoBehaviour {
 	public static bool isNew = true;
 	// One rating per map level, comma-separated: "0" locked, "1" open, "2".."4" won on easy, medium, hard.
 	public static string level;
-	// The gem balance, in gems.
+	// The gem balance, in gems; a new save starts with enough for the tutorial's power-up.
 	public static int qwerty;
+	private const int startGems = 10;
 	public static int difficulty = 1;
 	public static int power = 1;
 	public static int tutorStep = 1;
@@ -98,7 +99,7 @@ public class ServiceData : MonoBehaviour {
 	public static void Load(){
 		isNew = !PlayerPrefs.HasKey("level");
 		level = PlayerPrefs.GetString("level", NewLevels());
-		qwerty = PlayerPrefs.GetInt("qwerty", 0);
+		qwerty = PlayerPrefs.GetInt("qwerty", startGems);
 		difficulty = PlayerPrefs.GetInt("difficulty", 1);
 		power = PlayerPrefs.GetInt("power", 1);
 		tutorStep = PlayerPrefs.GetInt("tutorStep", 1);
@@ -138,6 +139,7 @@ public class ServiceData : MonoBehaviour {
 		PlayerPrefs.SetString("level", level);
 		PlayerPrefs.SetInt("tutorStep", tutorStep);
 		PlayerPrefs.SetInt("rater", rater);
+		PlayerPrefs.SetInt("qwerty", qwerty);
 		SaveTweet();
 		SaveTalentFlags();
 		SavePowerUps();
