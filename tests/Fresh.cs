@@ -13,6 +13,14 @@ public abstract class Fresh : IDisposable
 {
 	protected readonly string prefs = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N") + ".prefs");
 
+	/// <summary>
+	/// Writes save entries before the boot: ints, or strings such as the "level" ratings.
+	/// </summary>
+	protected void Save(string key, object value)
+	{
+		File.AppendAllText(prefs, (value is string ? "s" : "i") + "\t" + key + "\t" + value + "\n");
+	}
+
 	protected void Boot(int scene = 33)
 	{
 		Host.Boot(prefs, scene);
