@@ -73,7 +73,7 @@ public static class Ui
 
 		p = Panel(P.BuyPowerUp);
 		Label(p, "DescPower", "", "bonus1");
-		Button(p, "PowerBuy", A.PowerBuy);
+		Button(p, "PowerBuy", A.PowerBuy).AddComponent<UIButton>().onClick.Add(RefreshGems);
 		Button(p, "ClosePrev", A.ClosePrev);
 
 		p = Panel(P.PopUpTalents);
@@ -98,7 +98,7 @@ public static class Ui
 		Label(p, "Desc", "", "talent1");
 		UIButton buy = Button(p, "BuyTalent", A.BuyTalent).AddComponent<UIButton>();
 		buy.onClick.Add(talents.Adjust);
-		buy.onClick.Add(() => { foreach (UpdateGem g in Root.GetComponentsInChildren<UpdateGem>(true)) g.Click(); });
+		buy.onClick.Add(RefreshGems);
 		Button(p, "ClosePrev", A.ClosePrev);
 
 		p = Panel(P.PopUpShop);
@@ -231,6 +231,13 @@ public static class Ui
 			asset.name = f.Name;
 			f.SetValue(mb, asset);
 		}
+	}
+
+	// The gem labels show the balance again after a purchase.
+	static void RefreshGems()
+	{
+		foreach (UpdateGem g in Root.GetComponentsInChildren<UpdateGem>(true))
+			g.Click();
 	}
 
 	// Closes every panel and opens type (hidden when show is false).

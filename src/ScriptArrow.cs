@@ -4,7 +4,7 @@ public class ScriptArrow : MonoBehaviour
 {
 	public GameObject[] scrolls;
 	public bool left;
-	int current;
+	static int current;
 
 	void OnEnable()
 	{
