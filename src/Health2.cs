@@ -202,8 +202,8 @@ public class Health2 : MonoBehaviour {
         if (building) {
             OptionsMenu.am.Play(OptionsMenu.am.bell);
         }
-		// The fourth power-up raises damage by half, truncated: 7 becomes 10.
-		health -= (int)(damage * (ServiceData.powerUps[3]?1.5f:1));
+		// Damage is truncated; the towers already raise it by half under the fourth power-up.
+		health -= (int)damage;
 
 		if (health <= 0) {
 			Die ();
