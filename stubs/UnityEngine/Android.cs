@@ -58,15 +58,6 @@ namespace UnityEngine
 			return Result<T>(methodName);
 		}
 
-		public T CallStatic<T>(string methodName, params object[] args)
-		{
-			Record(methodName, args);
-			return Result<T>(methodName);
-		}
-		public void CallStatic(string methodName, params object[] args) { Record(methodName, args); }
-
-		public T Get<T>(string fieldName) { return GetStatic<T>(fieldName); }
-
 		public T GetStatic<T>(string fieldName)
 		{
 			Engine.Write("AndroidJava " + ClassName + "." + fieldName);

@@ -9,16 +9,13 @@ namespace UnityEngine
 {
 	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
 	/// <summary>Named placeholder of an animation clip.</summary>
 	public class AnimationClip : Object
 	{
 		public float length = 1f;
-		public WrapMode wrapMode;
 
 		public AnimationClip() { }
-		public AnimationClip(string name) { this.name = name; }
 	}
 
 	/// <summary>A clip's state in an Animation: speed, normalizedSpeed (= speed / length), time, enabled.</summary>
@@ -32,32 +29,23 @@ namespace UnityEngine
 		public float weight;
 		public bool enabled;
 		public float length = 1f;
-		public WrapMode wrapMode;
-		public int layer;
 
 		public float normalizedSpeed
 		{
 			get { return length > 0 ? speed / length : speed; }
 			set { speed = length > 0 ? value * length : value; }
 		}
-		public float normalizedTime
-		{
-			get { return length > 0 ? time / length : 0; }
-			set { time = value * length; }
-		}
 	}
 
 	/// <summary>
 	/// Clip states by name (the host adds clips with AddClip); the indexer gives null for an unknown
-	/// name. Play / CrossFade / CrossFadeQueued are recorded: Playing is the current clip, Queued the
+	/// name. Play / CrossFadeQueued are recorded: Playing is the current clip, Queued the
 	/// clips waiting, History every clip started (oldest first).
 	/// </summary>
 	public class Animation : Behaviour, IEnumerable
 	{
 		List<AnimationState> states = new List<AnimationState>();
 		public AnimationClip clip;
-		public bool playAutomatically = true;
-		public WrapMode wrapMode;
 		[NoCopy] public string Playing;
 		[NoCopy] public List<string> Queued = new List<string>();
 		[NoCopy] public List<string> History = new List<string>();
@@ -71,8 +59,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int GetClipCount() { return states.Count; }
-
 		public void AddClip(AnimationClip clip, string newName)
 		{
 			AnimationState s = this[newName];
@@ -85,19 +71,7 @@ namespace UnityEngine
 			s.length = clip != null && clip.length > 0 ? clip.length : 1f;
 			if (this.clip == null) this.clip = clip;
 		}
-		/// <summary>Stand-in convenience: a clip of that name and length.</summary>
-		public AnimationState AddClip(string newName, float length = 1f)
-		{
-			AddClip(new AnimationClip(newName) { length = length }, newName);
-			return this[newName];
-		}
-		public void RemoveClip(string clipName) { states.RemoveAll(s => s.name == clipName); }
 
-		public bool isPlaying { get { return Playing != null; } }
-		public bool IsPlaying(string name) { return Playing == name; }
-
-		public bool Play() { return clip != null && Play(clip.name); }
-		public bool Play(PlayMode mode) { return Play(); }
 		public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
 		public bool Play(string animation, PlayMode mode)
 		{
@@ -113,13 +87,6 @@ namespace UnityEngine
 			return true;
 		}
 
-		public void CrossFade(string animation) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation); }
-
-		/// <summary>Queues the clip after the current ones (PlayNow starts it at once); gives its state.</summary>
-		public AnimationState CrossFadeQueued(string animation) { return CrossFadeQueued(animation, 0.3f, QueueMode.CompleteOthers); }
-		public AnimationState CrossFadeQueued(string animation, float fadeLength) { return CrossFadeQueued(animation, fadeLength, QueueMode.CompleteOthers); }
 		public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue)
 		{
 			AnimationState s = this[animation];
@@ -128,23 +95,6 @@ namespace UnityEngine
 			else Queued.Add(animation);
 			return s;
 		}
-		public AnimationState PlayQueued(string animation, QueueMode queue = QueueMode.CompleteOthers)
-		{
-			return CrossFadeQueued(animation, 0, queue);
-		}
-
-		public void Stop()
-		{
-			foreach (AnimationState s in states) s.enabled = false;
-			Playing = null;
-			Queued.Clear();
-		}
-		public void Stop(string name)
-		{
-			AnimationState s = this[name];
-			if (s != null) s.enabled = false;
-			if (Playing == name) Playing = null;
-		}
 
 		public IEnumerator GetEnumerator() { return states.ToArray().GetEnumerator(); }
 	}
@@ -152,16 +102,8 @@ namespace UnityEngine
 	/// <summary>Old particle emitter: counts what it emits (Emitted) and keeps its settings.</summary>
 	public class ParticleEmitter : Component
 	{
-		public bool enabled = true;
-		public bool emit = true;
 		public Vector3 worldVelocity;
-		public Vector3 localVelocity;
 		public float minEnergy = 1f;
-		public float maxEnergy = 1f;
-		public float minSize = 1f;
-		public float maxSize = 1f;
-		public float minEmission;
-		public float maxEmission;
 		/// <summary>Particles emitted so far (Emit() counts one, Emit(n) counts n).</summary>
 		[NoCopy] public int Emitted;
 		/// <summary>Calls of Emit.</summary>
@@ -173,7 +115,5 @@ namespace UnityEngine
 			Emitted += count;
 			EmitCalls++;
 		}
-		public void ClearParticles() { }
-		public int particleCount { get { return 0; } }
 	}
 }

@@ -1,5 +1,5 @@
 // Engine stand-in: a plain replacement of the engine's API for running the game's scripts without
-// the engine. This file: AudioClip, AudioSource, AudioListener (no sound: they remember what was
+// the engine. This file: AudioClip, AudioSource (no sound: they remember what was
 // played).
 using System;
 using System.Collections.Generic;
@@ -9,10 +9,7 @@ namespace UnityEngine
 	/// <summary>Named placeholder of a sound.</summary>
 	public class AudioClip : Object
 	{
-		public float length = 1f;
-
 		public AudioClip() { }
-		public AudioClip(string name) { this.name = name; }
 	}
 
 	/// <summary>
@@ -24,9 +21,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool loop;
 		public float volume = 1f;
-		public float pitch = 1f;
-		public bool mute;
-		public bool playOnAwake = true;
 		[NoCopy] bool playing;
 		/// <summary>Every clip played (Play or PlayOneShot), oldest first.</summary>
 		[NoCopy] public List<AudioClip> Played = new List<AudioClip>();
@@ -40,9 +34,7 @@ namespace UnityEngine
 			playing = clip != null;
 			if (clip != null) Played.Add(clip);
 		}
-		public void Play(ulong delay) { Play(); }
 		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
 		public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1f); }
 		public void PlayOneShot(AudioClip c, float volumeScale)
 		{
@@ -50,13 +42,5 @@ namespace UnityEngine
 			LastOneShot = c;
 			Played.Add(c);
 		}
-
-		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
-	}
-
-	public class AudioListener : Behaviour
-	{
-		public static float volume = 1f;
-		public static bool pause;
 	}
 }

@@ -14,15 +14,8 @@ namespace UnityEngine
 		public bool orthographic = true;
 		public float orthographicSize = 5f;
 		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
-		public float fieldOfView = 60f;
-		public float depth;
-		public int cullingMask = -1;
-		public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
 
 		public float aspect { get { return Screen.height == 0 ? 1f : (float)Screen.width / Screen.height; } }
-		public int pixelWidth { get { return Screen.width; } }
-		public int pixelHeight { get { return Screen.height; } }
 
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
@@ -51,18 +44,6 @@ namespace UnityEngine
 			return new Ray(p, transform.forward);
 		}
 
-		public Vector3 WorldToViewportPoint(Vector3 position)
-		{
-			Vector3 s = WorldToScreenPoint(position);
-			return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z);
-		}
-		public Vector3 ViewportToWorldPoint(Vector3 position)
-		{
-			return ScreenToWorldPoint(new Vector3(position.x * Screen.width, position.y * Screen.height, position.z));
-		}
-		public Vector3 ScreenToViewportPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
-		public Vector3 ViewportToScreenPoint(Vector3 p) { return new Vector3(p.x * Screen.width, p.y * Screen.height, p.z); }
-
 		/// <summary>The first active, enabled camera on an object tagged "MainCamera", else the first active enabled camera.</summary>
 		public static Camera main
 		{
@@ -88,16 +69,5 @@ namespace UnityEngine
 
 		/// <summary>Camera.main while OnGUI runs, else null.</summary>
 		public static Camera current { get { return Runtime.inGui ? main : null; } }
-
-		public static Camera[] allCameras
-		{
-			get
-			{
-				var list = new System.Collections.Generic.List<Camera>();
-				foreach (Object o in Runtime.FindAll(typeof(Camera)))
-					if (((Camera)o).enabled) list.Add((Camera)o);
-				return list.ToArray();
-			}
-		}
 	}
 }

@@ -25,7 +25,7 @@ namespace UnityEngine
 		public static List<string> Log = new List<string>();
 		/// <summary>When true every Log line is also written to the console.</summary>
 		public static bool Echo;
-		/// <summary>Set by Quit (Application.Quit); cleared by Reset.</summary>
+		/// <summary>Set by Quit; cleared by Reset.</summary>
 		public static bool HasQuit;
 
 		// --- boot ---
@@ -107,14 +107,6 @@ namespace UnityEngine
 		/// <summary>A GameObject that is an asset (prefab): not in the scene, no callbacks, never found. Children parented under it are assets too.</summary>
 		public static GameObject NewAsset(string name) { return new GameObject(name, true); }
 
-		/// <summary>Stand-in addition: an asset child made under an asset parent.</summary>
-		public static GameObject NewAsset(string name, GameObject parent)
-		{
-			GameObject go = new GameObject(name, true);
-			go.transform.SetParent(parent.transform, false);
-			return go;
-		}
-
 		/// <summary>Runs build with Awake/OnEnable held back, then gives every behaviour made in it Awake, OnEnable (creation order).</summary>
 		public static void Build(Action build) { Runtime.Deferred(build, true); }
 
@@ -122,13 +114,7 @@ namespace UnityEngine
 		/// <summary>One frame of dt seconds (real time; game time advances dt * timeScale).</summary>
 		public static void Step(float dt = 1f / 30f) { Runtime.Step(dt); }
 
-		/// <summary>Stand-in addition: n frames of dt.</summary>
-		public static void Run(int frames, float dt = 1f / 30f)
-		{
-			for (int i = 0; i < frames; i++) Runtime.Step(dt);
-		}
-
-		/// <summary>Application.Quit: OnApplicationQuit to every behaviour of an active object.</summary>
+		/// <summary>Quits: OnApplicationQuit to every behaviour of an active object.</summary>
 		public static void Quit()
 		{
 			Runtime.Quit();
@@ -156,14 +142,11 @@ namespace UnityEngine
 			Input.mouseUpAt = new Vector3(x, y, 0);
 		}
 
-		/// <summary>GetKey while held; GetKeyDown / GetKeyUp in the next frame when it goes down / up.</summary>
+		/// <summary>GetKey while held.</summary>
 		public static void Key(KeyCode key, bool held)
 		{
-			if (held)
-			{
-				if (Input.held.Add(key)) Input.down.Add(key);
-			}
-			else if (Input.held.Remove(key)) Input.up.Add(key);
+			if (held) Input.held.Add(key);
+			else Input.held.Remove(key);
 		}
 
 		/// <summary>Input.GetAxis("Mouse ScrollWheel") for the next frame.</summary>
@@ -189,9 +172,6 @@ namespace UnityEngine
 				return list;
 			}
 		}
-
-		/// <summary>Stand-in addition: the frames run since Reset.</summary>
-		public static long Frame { get { return Time.frame; } }
 
 		/// <summary>Adds a line to Log (and the console when Echo).</summary>
 		public static void Write(string line)

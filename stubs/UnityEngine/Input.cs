@@ -6,8 +6,8 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	/// <summary>
-	/// Mouse, keys, scroll wheel and touches as the host set them for this frame. Button and key
-	/// down/up are true only in the frame after the host reported them.
+	/// Mouse, keys, scroll wheel and touches as the host set them for this frame. Button down/up
+	/// are true only in the frame after the host reported them.
 	/// </summary>
 	public static class Input
 	{
@@ -17,8 +17,6 @@ namespace UnityEngine
 		internal static float scroll;
 		internal static Touch[] touchList = new Touch[0];
 		internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
-		internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-		internal static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
 
 		internal static void Reset()
 		{
@@ -28,8 +26,6 @@ namespace UnityEngine
 			scroll = 0;
 			touchList = new Touch[0];
 			held.Clear();
-			down.Clear();
-			up.Clear();
 		}
 
 		/// <summary>Clears what lasts one frame only.</summary>
@@ -38,33 +34,20 @@ namespace UnityEngine
 			mouseDown = mouseUp = false;
 			scroll = 0;
 			touchList = new Touch[0];
-			down.Clear();
-			up.Clear();
 		}
 
 		public static Vector3 mousePosition { get { return mouse; } }
 
-		public static bool GetMouseButton(int button) { return button == 0 && mouseHeld; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
 
 		public static bool GetKey(KeyCode key) { return held.Contains(key) || (key == KeyCode.Mouse0 && mouseHeld); }
-		public static bool GetKeyDown(KeyCode key) { return down.Contains(key) || (key == KeyCode.Mouse0 && mouseDown); }
-		public static bool GetKeyUp(KeyCode key) { return up.Contains(key) || (key == KeyCode.Mouse0 && mouseUp); }
-		public static bool GetKey(string name) { return Enum.TryParse(name, true, out KeyCode k) && GetKey(k); }
-		public static bool GetKeyDown(string name) { return Enum.TryParse(name, true, out KeyCode k) && GetKeyDown(k); }
-		public static bool GetKeyUp(string name) { return Enum.TryParse(name, true, out KeyCode k) && GetKeyUp(k); }
-		public static bool anyKey { get { return held.Count > 0 || mouseHeld; } }
-		public static bool anyKeyDown { get { return down.Count > 0 || mouseDown; } }
 
 		/// <summary>"Mouse ScrollWheel" gives the host's scroll for this frame; other axes 0.</summary>
 		public static float GetAxis(string axisName) { return axisName == "Mouse ScrollWheel" ? scroll : 0f; }
-		public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
 
 		public static int touchCount { get { return touchList.Length; } }
 		public static Touch[] touches { get { return (Touch[])touchList.Clone(); } }
-		public static Touch GetTouch(int index) { return touchList[index]; }
-		public static bool multiTouchEnabled { get; set; } = true;
 	}
 
 	public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
@@ -72,22 +55,9 @@ namespace UnityEngine
 	/// <summary>One finger on the screen (position in pixels, y up).</summary>
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public Vector2 deltaPosition;
-		public float deltaTime;
-		public int tapCount;
 		public TouchPhase phase;
-
-		public Touch(Vector2 position, TouchPhase phase)
-		{
-			fingerId = 0;
-			this.position = position;
-			deltaPosition = Vector2.zero;
-			deltaTime = 0;
-			tapCount = 1;
-			this.phase = phase;
-		}
 	}
 
 	public enum KeyCode

@@ -22,8 +22,6 @@ namespace UnityEngine
 			set { objectName = value; }
 		}
 
-		public int GetInstanceID() { return instanceId; }
-
 		/// <summary>A field-for-field copy with a new identity (Instantiate of a plain asset).</summary>
 		internal Object ShallowCopy()
 		{
@@ -32,8 +30,6 @@ namespace UnityEngine
 			o.destroyed = false;
 			return o;
 		}
-
-		public HideFlags hideFlags { get; set; }
 
 		/// <summary>Alive: not null and not destroyed.</summary>
 		internal static bool Alive(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
@@ -57,13 +53,8 @@ namespace UnityEngine
 		public override string ToString() { return (name ?? "") + " (" + GetType().FullName + ")"; }
 
 		// --- destruction ---
-		/// <summary>Destroys a GameObject (with its children) or a component at the end of the frame (or after <paramref name="t"/> s of game time).</summary>
-		public static void Destroy(Object obj, float t) { Runtime.Destroy(obj, t); }
 		public static void Destroy(Object obj) { Runtime.Destroy(obj, 0); }
-		public static void DestroyObject(Object obj, float t) { Runtime.Destroy(obj, t); }
 		public static void DestroyObject(Object obj) { Runtime.Destroy(obj, 0); }
-		public static void DestroyImmediate(Object obj) { Runtime.DestroyNow(obj); }
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { Runtime.DestroyNow(obj); }
 
 		/// <summary>Keeps the object's root (and all below it) through level loads.</summary>
 		public static void DontDestroyOnLoad(Object target)
@@ -73,12 +64,10 @@ namespace UnityEngine
 		}
 
 		// --- copies ---
-		public static Object Instantiate(Object original) { return Cloner.Instantiate(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			return Cloner.Instantiate(original, position, rotation);
 		}
-		public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Instantiate(original, null, null); }
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			return (T)Cloner.Instantiate(original, position, rotation);
@@ -97,43 +86,11 @@ namespace UnityEngine
 			foreach (Object o in Runtime.FindAll(typeof(T))) list.Add((T)o);
 			return list.ToArray();
 		}
-		public static Object[] FindObjectsOfType(Type type) { return new List<Object>(Runtime.FindAll(type)).ToArray(); }
 	}
-
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 52, HideAndDontSave = 61 }
 
 	/// <summary>Marks a non-public field as serialized (copied by Instantiate, filled by AddComponent).</summary>
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class SerializeField : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class RequireComponent : Attribute
-	{
-		public Type m_Type0;
-		public RequireComponent(Type t) { m_Type0 = t; }
-	}
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class ExecuteInEditMode : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class AddComponentMenu : Attribute
-	{
-		public AddComponentMenu(string menuName) { }
-		public AddComponentMenu(string menuName, int order) { }
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
 
 	/// <summary>Engine bookkeeping fields that Instantiate must not copy.</summary>
 	[AttributeUsage(AttributeTargets.Field)]

@@ -16,7 +16,6 @@ namespace UnityEngine
 		public int value { get { return mask; } set { mask = value; } }
 		public static implicit operator int(LayerMask m) { return m.mask; }
 		public static implicit operator LayerMask(int i) { return new LayerMask { mask = i }; }
-		public static int NameToLayer(string layerName) { return layerName == "Default" ? 0 : -1; }
 	}
 
 	/// <summary>
@@ -26,11 +25,9 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 
 		/// <summary>The world box (axis-aligned, rotation ignored).</summary>
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Physics.Abs(transform.lossyScale)); } }
-		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
 	}
 
 	/// <summary>Box with center and size in the object's local space, scaled by lossyScale.</summary>
@@ -70,7 +67,6 @@ namespace UnityEngine
 	public class Collider2D : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Physics.Abs(transform.lossyScale)); } }
 	}
@@ -80,8 +76,6 @@ namespace UnityEngine
 	{
 		public Vector2 size = Vector2.one;
 		public Vector2 offset = Vector2.zero;
-		/// <summary>Old name of offset.</summary>
-		public Vector2 center { get { return offset; } set { offset = value; } }
 
 		public override Bounds bounds
 		{
@@ -101,16 +95,8 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public bool useGravity = true;
 		public bool isKinematic;
-		public float mass = 1f;
-		public float drag;
-		public float angularDrag = 0.05f;
-
-		public void AddForce(Vector3 force) { velocity += force / (mass <= 0 ? 1 : mass) * Time.deltaTime; }
-		public void Sleep() { velocity = Vector3.zero; }
-		public void WakeUp() { }
 	}
 
 	/// <summary>What a 3D cast hit.</summary>
@@ -123,11 +109,8 @@ namespace UnityEngine
 		internal RaycastHit(Collider c, Vector3 p, Vector3 n, float d) { this.c = c; this.p = p; this.n = n; this.d = d; }
 
 		public Vector3 point { get { return p; } set { p = value; } }
-		public Vector3 normal { get { return n; } set { n = value; } }
-		public float distance { get { return d; } set { d = value; } }
 		public Collider collider { get { return c; } }
 		public Transform transform { get { return c != null ? c.transform : null; } }
-		public Rigidbody rigidbody { get { return c != null ? c.attachedRigidbody : null; } }
 	}
 
 	/// <summary>What a 2D cast hit; converts to true when something was hit.</summary>
@@ -139,11 +122,7 @@ namespace UnityEngine
 
 		internal RaycastHit2D(Collider2D c, Vector2 p, float d) { this.c = c; this.p = p; this.d = d; }
 
-		public Collider2D collider { get { return c; } }
 		public Transform transform { get { return c != null ? c.transform : null; } }
-		public Vector2 point { get { return p; } set { p = value; } }
-		public float distance { get { return d; } set { d = value; } }
-		public static implicit operator bool(RaycastHit2D h) { return h.c != null; }
 	}
 
 	/// <summary>Ray casts, overlaps and capsule casts against the colliders' world boxes.</summary>
@@ -151,7 +130,6 @@ namespace UnityEngine
 	{
 		public const int AllLayers = -1;
 		public const int DefaultRaycastLayers = -5;
-		public const int IgnoreRaycastLayer = 4;
 
 		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 
@@ -227,33 +205,6 @@ namespace UnityEngine
 			}
 			return found;
 		}
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-		{
-			return Raycast(ray, out RaycastHit h, maxDistance, layerMask);
-		}
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-		{
-			return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-		}
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-		{
-			return Raycast(new Ray(origin, direction), out RaycastHit h, maxDistance, layerMask);
-		}
-
-		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-		{
-			List<RaycastHit> hits = new List<RaycastHit>();
-			foreach (Collider c in Colliders(layerMask))
-			{
-				Bounds b = c.bounds;
-				if (!RayBox(ray.origin, ray.direction, b, out float t, out bool inside) || inside || t > maxDistance) continue;
-				Vector3 p = ray.GetPoint(t);
-				hits.Add(new RaycastHit(c, p, Normal(b, p), t));
-			}
-			return hits.ToArray();
-		}
 
 		/// <summary>Colliders whose box comes within radius of the point, in creation order.</summary>
 		public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
@@ -290,11 +241,6 @@ namespace UnityEngine
 				hits.Add(new RaycastHit(c, p, Normal(b, p), best));
 			}
 			return hits.ToArray();
-		}
-
-		public static RaycastHit[] SphereCastAll(Ray ray, float radius, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-		{
-			return CapsuleCastAll(ray.origin, ray.origin, radius, ray.direction, maxDistance, layerMask);
 		}
 
 		/// <summary>Moves the non-kinematic bodies of active objects (called once per frame).</summary>
@@ -337,7 +283,6 @@ namespace UnityEngine
 	/// <summary>2D queries against BoxCollider2D boxes (world x/y).</summary>
 	public static class Physics2D
 	{
-		public const int AllLayers = -1;
 		public const int DefaultRaycastLayers = -5;
 
 		static List<Collider2D> Colliders(int mask)
@@ -381,13 +326,6 @@ namespace UnityEngine
 				}
 			}
 			return best;
-		}
-
-		public static Collider2D OverlapPoint(Vector2 point, int layerMask = DefaultRaycastLayers)
-		{
-			foreach (Collider2D c in Colliders(layerMask))
-				if (Holds(c.bounds, point)) return c;
-			return null;
 		}
 	}
 }

@@ -82,26 +82,10 @@ namespace UnityEngine
 			return TryGet(key, 'i', out string s) && int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : defaultValue;
 		}
 
-		public static void SetFloat(string key, float value) { Set(key, 'f', value.ToString("R", CultureInfo.InvariantCulture)); }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue)
-		{
-			return TryGet(key, 'f', out string s) && float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : defaultValue;
-		}
-
 		public static void SetString(string key, string value) { Set(key, 's', value ?? ""); }
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return TryGet(key, 's', out string s) ? s : defaultValue; }
 
 		public static bool HasKey(string key) { return key != null && data.ContainsKey(key); }
-		public static void DeleteKey(string key)
-		{
-			if (key != null && data.Remove(key)) Save();
-		}
-		public static void DeleteAll()
-		{
-			data.Clear();
-			Save();
-		}
 	}
 }

@@ -12,10 +12,6 @@ namespace UnityEngine
 	/// </summary>
 	public class Renderer : Component
 	{
-		public bool enabled = true;
-		public bool castShadows;
-		public bool receiveShadows;
-		public int sortingOrder;
 		Material[] slots = new Material[0];
 		/// <summary>Which slots hold this renderer's own material (not shared).</summary>
 		[NoCopy] bool[] owned = new bool[0];
@@ -56,18 +52,6 @@ namespace UnityEngine
 			}
 		}
 
-		public Material sharedMaterial
-		{
-			get { return slots.Length > 0 ? slots[0] : null; }
-			set
-			{
-				if (slots.Length == 0) { slots = new Material[1]; owned = new bool[1]; }
-				EnsureOwnership();
-				slots[0] = value;
-				owned[0] = false;
-			}
-		}
-
 		/// <summary>A copy of the slots (each the renderer's own material).</summary>
 		public Material[] materials
 		{
@@ -84,22 +68,9 @@ namespace UnityEngine
 			}
 		}
 
-		public Material[] sharedMaterials
-		{
-			get { return (Material[])slots.Clone(); }
-			set
-			{
-				slots = value != null ? (Material[])value.Clone() : new Material[0];
-				owned = new bool[slots.Length];
-			}
-		}
-
 		/// <summary>Box centred on the transform's position, size |lossyScale|.</summary>
 		public Bounds bounds { get { return new Bounds(transform.position, Physics.Abs(transform.lossyScale)); } }
-
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class MeshRenderer : Renderer { }
-	public class SkinnedMeshRenderer : Renderer { }
 }

@@ -43,8 +43,6 @@ namespace UnityEngine
 			found.Sort(StringComparer.Ordinal);
 			return found.Count > 0 ? found[0] : null;
 		}
-
-		public static void UnloadUnusedAssets() { }
 	}
 
 	/// <summary>A text file: its bytes and its text (UTF-8).</summary>
@@ -52,8 +50,6 @@ namespace UnityEngine
 	{
 		readonly byte[] data;
 
-		public TextAsset() : this(new byte[0]) { }
-		public TextAsset(string text) : this(Encoding.UTF8.GetBytes(text ?? "")) { }
 		internal TextAsset(byte[] bytes) { data = bytes; }
 
 		public byte[] bytes { get { return (byte[])data.Clone(); } }
@@ -92,18 +88,6 @@ namespace UnityEngine
 
 		public void SetTextureOffset(string propertyName, Vector2 offset) { offsets[propertyName] = offset; }
 		public Vector2 GetTextureOffset(string propertyName) { return offsets.TryGetValue(propertyName, out Vector2 v) ? v : Vector2.zero; }
-		public void SetTextureScale(string propertyName, Vector2 scale) { scales[propertyName] = scale; }
-		public Vector2 GetTextureScale(string propertyName) { return scales.TryGetValue(propertyName, out Vector2 v) ? v : Vector2.one; }
-		public void SetTexture(string propertyName, Texture t) { textures[propertyName] = t; }
-		public Texture GetTexture(string propertyName) { return textures.TryGetValue(propertyName, out Texture t) ? t : null; }
-		public void SetColor(string propertyName, Color c) { colors[propertyName] = c; }
-		public Color GetColor(string propertyName) { return colors.TryGetValue(propertyName, out Color c) ? c : Color.white; }
-		public bool HasProperty(string propertyName) { return true; }
-
-		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-		public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
-		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 	}
 
 	public class Shader : Object
@@ -120,7 +104,6 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D() { }
 		public Texture2D(int width, int height) { this.width = width; this.height = height; }
 	}
 
@@ -128,6 +111,5 @@ namespace UnityEngine
 	public class Font : Object
 	{
 		public Font() { }
-		public Font(string name) { this.name = name; }
 	}
 }

@@ -377,12 +377,6 @@ namespace UnityEngine
 			foreach (Coroutine co in routines) if (ReferenceEquals(co.owner, mb)) co.done = true;
 		}
 
-		internal static void StopCoroutine(MonoBehaviour mb, Coroutine c, IEnumerator e)
-		{
-			foreach (Coroutine co in routines)
-				if (ReferenceEquals(co.owner, mb) && (ReferenceEquals(co, c) || (e != null && ReferenceEquals(co.root, e)))) co.done = true;
-		}
-
 		// --- Invoke ---
 		internal static void Invoke(MonoBehaviour mb, string method, float time, float repeat)
 		{
@@ -393,13 +387,6 @@ namespace UnityEngine
 		{
 			foreach (Invocation i in invokes)
 				if (ReferenceEquals(i.owner, mb) && (method == null || i.method == method)) i.cancelled = true;
-		}
-
-		internal static bool IsInvoking(MonoBehaviour mb, string method)
-		{
-			foreach (Invocation i in invokes)
-				if (!i.cancelled && ReferenceEquals(i.owner, mb) && (method == null || i.method == method)) return true;
-			return false;
 		}
 
 		/// <summary>Due invokes run (at most once each per frame); held while their object is inactive.</summary>

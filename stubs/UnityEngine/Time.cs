@@ -32,15 +32,10 @@ namespace UnityEngine
 		}
 
 		public static float deltaTime { get { return delta; } }
-		public static float unscaledDeltaTime { get { return unscaled; } }
-		public static float smoothDeltaTime { get { return delta; } }
 		public static float time { get { return (float)timeD; } }
 		public static float timeSinceLevelLoad { get { return (float)levelTimeD; } }
 		public static float realtimeSinceStartup { get { return (float)realD; } }
-		public static float unscaledTime { get { return (float)realD; } }
-		public static int frameCount { get { return (int)frame; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
-		public static float maximumDeltaTime { get; set; } = 0.3333333f;
 
 		public static float timeScale
 		{
@@ -58,12 +53,6 @@ namespace UnityEngine
 		public static int width { get { return w; } }
 		public static int height { get { return h; } }
 		public static bool fullScreen { get; set; } = true;
-		public static float dpi { get; set; } = 160f;
-		public static bool autorotateToPortrait { get; set; }
-		public static bool autorotateToPortraitUpsideDown { get; set; }
-		public static bool autorotateToLandscapeLeft { get; set; } = true;
-		public static bool autorotateToLandscapeRight { get; set; } = true;
-		public static int sleepTimeout { get; set; }
 
 		public static void SetResolution(int width, int height, bool fullscreen)
 		{
@@ -73,45 +62,16 @@ namespace UnityEngine
 		}
 	}
 
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
-	}
-
-	public enum RuntimePlatform
-	{
-		OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
-	}
-
 	/// <summary>Levels (LoadLevel runs the host's scene builder at the end of the frame), OpenURL (logged), Quit.</summary>
 	public static class Application
 	{
 		internal static int level;
 
 		public static int loadedLevel { get { return level; } }
-		public static string loadedLevelName { get { return level.ToString(); } }
-		public static bool isPlaying { get { return true; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isLoadingLevel { get { return Runtime.pendingLevel >= 0; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-		public static int targetFrameRate { get; set; } = -1;
-		public static bool runInBackground { get; set; }
-		public static string persistentDataPath { get { return AppContext.BaseDirectory; } }
-		public static string dataPath { get { return AppContext.BaseDirectory; } }
-		public static string version { get { return "1.0"; } }
 
 		/// <summary>Queued: at the end of this frame the scene goes (but DontDestroyOnLoad objects) and scene i is built.</summary>
 		public static void LoadLevel(int index) { Runtime.pendingLevel = index; }
-		public static void LoadLevel(string name)
-		{
-			if (int.TryParse(name, out int i)) LoadLevel(i);
-			else Engine.Write("LoadLevel: no scene " + name);
-		}
 
 		public static void OpenURL(string url) { Engine.Write("OpenURL " + url); }
-
-		/// <summary>Sends OnApplicationQuit to every behaviour (Engine.Quit).</summary>
-		public static void Quit() { Engine.Quit(); }
 	}
 }

@@ -7,8 +7,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum Space { World = 0, Self = 1 }
-
 	/// <summary>
 	/// Position, rotation and scale, local to the parent. World values are derived through the
 	/// parents (scale per axis, no shear). foreach over a Transform gives its children.
@@ -60,18 +58,12 @@ namespace UnityEngine
 			get { return rotation * Vector3.up; }
 			set { rotation = Quaternion.FromToRotation(Vector3.up, value); }
 		}
-		public Vector3 right
-		{
-			get { return rotation * Vector3.right; }
-			set { rotation = Quaternion.FromToRotation(Vector3.right, value); }
-		}
 
 		public Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 q = lp + lr * Vector3.Scale(ls, p);
 			return parentTransform == null ? q : parentTransform.TransformPoint(q);
 		}
-		public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
 			Vector3 q = parentTransform == null ? p : parentTransform.InverseTransformPoint(p);
@@ -79,49 +71,13 @@ namespace UnityEngine
 			return new Vector3(Div(q.x, ls.x), Div(q.y, ls.y), Div(q.z, ls.z));
 		}
 		static float Div(float a, float b) { return b == 0 ? 0 : a / b; }
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public Vector3 TransformVector(Vector3 v) { return rotation * Vector3.Scale(lossyScale, v); }
 
 		// --- moving ---
-		/// <summary>Moves along the object's own axes.</summary>
-		public void Translate(Vector3 v) { Translate(v, Space.Self); }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(Vector3 v, Space space)
-		{
-			position += space == Space.World ? v : rotation * v;
-		}
 		/// <summary>Moves along relativeTo's axes (world axes when null).</summary>
 		public void Translate(Vector3 v, Transform relativeTo)
 		{
 			position += relativeTo != null ? relativeTo.rotation * v : v;
 		}
-
-		public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Rotate(Vector3 euler, Space space)
-		{
-			Quaternion q = Quaternion.Euler(euler);
-			if (space == Space.Self) localRotation = lr * q;
-			else rotation = q * rotation;
-		}
-		public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
-		public void Rotate(Vector3 axis, float angle, Space space)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
-			if (space == Space.Self) localRotation = lr * q;
-			else rotation = q * rotation;
-		}
-		public void RotateAround(Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis(angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
-
-		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
-		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
-		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { rotation = Quaternion.LookRotation(worldPosition - position, worldUp); }
 
 		// --- hierarchy ---
 		/// <summary>Setting the parent keeps the world position, rotation and (as near as can be) scale.</summary>
@@ -131,7 +87,6 @@ namespace UnityEngine
 			set { SetParent(value, true); }
 		}
 
-		public void SetParent(Transform newParent) { SetParent(newParent, true); }
 		public void SetParent(Transform newParent, bool worldPositionStays)
 		{
 			if (ReferenceEquals(newParent, parentTransform)) return;
@@ -189,13 +144,6 @@ namespace UnityEngine
 			for (Transform t = this; t != null; t = t.parentTransform) if (ReferenceEquals(t, p)) return true;
 			return false;
 		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform c in children.ToArray()) c.parent = null;
-		}
-
-		public int GetSiblingIndex() { return parentTransform == null ? 0 : parentTransform.children.IndexOf(this); }
 
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
