@@ -232,6 +232,49 @@ public class RuleTests : Fresh
 	}
 
 	[Fact]
+	public void PoseidonHeliosAndHadesAct()
+	{
+		// Poseidon: the troops turn to water and hit twice as hard for 10 s
+		Preset(1, power: 2);
+		Boot(2);
+		GameObject.Find("Spawn Point").GetComponent<SpawnPoint2>().enabled = false;
+		GameObject tower = Place("Towers/Guard1", 17, 13.3f, 0);
+		tower.transform.parent = GameObject.Find("Building Manager").transform;
+		Renderer unit = tower.transform.Find("1/pikeman01_bone01/pikeman01").GetComponent<Renderer>();
+		Run("click Spell - Poseidon");
+		Assert.Equal(2, TurretAI2.poseidonMul);
+		Assert.Equal("Daylight Simple Water", unit.material.name);
+		Run("wait 10.1");
+		Assert.Equal(1, TurretAI2.poseidonMul);
+		Assert.Equal("pikeman01_dm", unit.material.name);
+
+		// Helios: every monster on the field burns, a tick a second
+		Preset(1, power: 5);
+		Boot(2);
+		GameObject.Find("Spawn Point").GetComponent<SpawnPoint2>().enabled = false;
+		GameObject burnt = Place("Monsters/Mino3", 30, 60);
+		SpawnPoint2.onSceneUnits.Add(burnt);
+		Run("click Spell - Helios", "wait 1.1");
+		Assert.Equal(112 - 10, Hp(burnt));
+		Assert.Contains(Engine.Gui, g => g.Kind == "DrawTextureWithTexCoords");
+		Run("wait 1");
+		Assert.Equal(112 - 30, Hp(burnt));
+
+		// Hades' dust, armed on scene 10, falls with the hammer and hits what stands within 20 of it
+		Preset(9, power: 4);
+		Boot(10);
+		GameObject.Find("Spawn Point").GetComponent<SpawnPoint2>().enabled = false;
+		GameObject hit = Place("Monsters/Kentavr1", 30, 60);
+		GameObject near = Place("Monsters/sat1", 30, 75);
+		SpawnPoint2.onSceneUnits.Add(hit);
+		Run("click Spell - Hephaestus");
+		Vector3 s = Camera.main.WorldToScreenPoint(hit.transform.position);
+		Run("tap " + s.x + " " + s.y, "wait 1.2");
+		Assert.False(hit.activeSelf);
+		Assert.Equal(180 * 0.8f - 100, Hp(near));
+	}
+
+	[Fact]
 	public void PlaySetsTheStartingGold()
 	{
 		// talent 13: start gold x2; power-up 2: x1.5
