@@ -77,12 +77,14 @@ public static class Levels
 		string[] row = Rows[map - 1].Split('|');
 		string[] head = row[0].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		int term = int.Parse(head[0]), value = int.Parse(head[1]);
-		// booted straight into the level (no Play button): the level and its starting gold as Play sets them
+		// booted straight into the level (no Play button): the level, its starting gold and the hidden tutorial arrows as Play sets them
 		if (MapGUI.level != scene)
 		{
 			MapGUI.level = scene;
-			ServiceData.money = ServiceData.levelsMoney[ServiceData.difficulty - 1, scene - 2];
+			ServiceData.money = (int)((ServiceData.levelsMoney[ServiceData.difficulty - 1, scene - 2] + (ServiceData.isPremium ? 50 : 0)) * ServiceData.talentsEffects[12] * (ServiceData.powerUps[1] ? 1.5f : 1));
 			Ui.Open(PanelType.Type.GameMenu);
+			(ClickAction.arrowStat = GameObject.Find("arrowStat")).SetActive(false);
+			(ClickAction.arrowSpell = GameObject.Find("arrowSpell")).SetActive(false);
 		}
 
 		// the hammer (Hephaestus) and Hades wait off the map

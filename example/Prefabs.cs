@@ -7,6 +7,7 @@ public static class Prefabs
 {
 	// Walkers (Localisation 40-62: damage low 1, medium 2, high 3; speed slow 2.5, average 4, fast 5.5):
 	// name, health on medium (easy 0.8x, hard 1.3x), speed, lives taken, gold, boss.
+	// The second titan runs at 6.5, so it has passed waypoint 8 when LevelsCustomScript.BossSecondStun looks (about 35 s in).
 	static readonly (string name, float hp, float speed, int damage, int gold, bool boss)[] Walkers = {
 		("Kentavr1", 45, 5.5f, 1, 6, false), ("Kentavr2", 70, 5.5f, 2, 9, false), ("Kentavr3", 100, 5.5f, 2, 12, false),
 		("kentavr1", 45, 5.5f, 1, 6, false), ("kentavr2", 70, 5.5f, 2, 9, false), ("kentavr3", 100, 5.5f, 2, 12, false),
@@ -16,7 +17,7 @@ public static class Prefabs
 		("ghost", 100, 4, 2, 12, false), ("golem", 125, 4, 2, 14, false), ("lava", 210, 2.5f, 3, 22, false),
 		("lizard", 105, 4, 2, 12, false), ("dragon", 280, 2.5f, 3, 28, false), ("wood", 120, 4, 2, 13, false),
 		("wood2", 220, 2.5f, 3, 24, false), ("lamiya", 120, 4, 2, 13, false), ("hydra", 200, 2.5f, 3, 20, false),
-		("titanfirst", 900, 2.5f, 10, 150, true), ("titansecond", 900, 2.5f, 10, 200, true),
+		("titanfirst", 900, 2.5f, 10, 150, true), ("titansecond", 900, 6.5f, 10, 200, true),
 		("dragonboss", 1300, 2.5f, 10, 250, true), ("titan", 1500, 2.5f, 10, 300, true),
 	};
 	// Flyers: killed by one swipe (100 damage), so never more health than that (hard: 100); one that lived

@@ -141,6 +141,10 @@ public class BossTests : Fresh
 		Assert.NotEmpty(All("kentavr2(Clone)"));
 		Assert.All(All("kentavr2(Clone)"), c => Assert.Equal(2, c.GetComponent<WaypointFollower2>().wayInd));
 		Assert.Empty(All("kentavr3(Clone)"));
+		// and waypoint 8, so the third group comes from sp3
+		Run("wait 4");
+		Assert.NotEmpty(All("kentavr3(Clone)"));
+		Assert.All(All("kentavr3(Clone)"), c => Assert.Equal(3, c.GetComponent<WaypointFollower2>().wayInd));
 	}
 
 	[Fact]
