@@ -15,6 +15,7 @@ public class Credits: MonoBehaviour
     /// </summary>
     void Awake()
     {
+        alpha = 0;
         if (Screen.width > Screen.height)
         {
         scale = (float)Screen.width * 0.004f;

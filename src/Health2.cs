@@ -160,8 +160,8 @@ public class Health2 : MonoBehaviour {
 	public IEnumerator TimeDamage(float DamagePerTime,float damageTime,int damageRate,float curTime,float timeforpart)
 	{
 		// Each tick deals damage, waits damageRate seconds, and restarts itself with the remaining
-		// time and no further start delay; it ends when damageTime reaches exactly zero.
-		if(damageTime!=0)
+		// time and no further start delay; it ends when damageTime reaches zero or less.
+		if(damageTime>0)
 		{
 			yield return new WaitForSeconds(timeforpart);
 			candamage = true;

@@ -47,8 +47,7 @@ public class LevelsCustomScript : MonoBehaviour
 		public static GameObject skelet4 = Resources.Load("Monsters/ghost")as GameObject;
 
 		/// <summary>
-		/// Never reset on scene load, so it keeps growing across replays of the level and the wave
-		/// sizes below keep shrinking.
+		/// Reset in OnLevelWasLoaded, so each play starts from full wave sizes.
 		/// </summary>
 		public static int stunsCount = 0;
 	}
@@ -100,6 +99,7 @@ public class LevelsCustomScript : MonoBehaviour
 			StartCoroutine(BossStoneCast());
 
 		hydraCount = 0;
+		Level10.stunsCount = 0;
 	}
 
 	/// <summary>
@@ -137,9 +137,9 @@ public class LevelsCustomScript : MonoBehaviour
 	public IEnumerator BossSecondStun()
 	{
 		yield return new WaitForSeconds(2f);
-		// Assumes the titan still exists after the 2-second stun; Find returns null if it has died
-		// in the meantime.
+		// The titan may have died during the 2-second stun; then the cycle ends.
 		GameObject go = GameObject.Find("titansecond(Clone)");
+		if(!go) yield break;
 		go.renderer.material = Level15.walk;
 		go.GetComponent<WaypointFollower2>().speed = 5;
 		GameObject temp = null;
@@ -210,6 +210,7 @@ public class LevelsCustomScript : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		GameObject go = GameObject.Find("titanfirst(Clone)");
+		if(!go) yield break;
 		go.renderer.material = Level10.stun;
 		Level10.stunsCount++;
 		GameObject temp = null;
@@ -444,9 +445,8 @@ public class LevelsCustomScript : MonoBehaviour
 			{
 				for(int i = 0; i < 2; i++)
 				{
-					// Next(-1, 1) returns only -1 or 0 because the upper bound is exclusive, so
-					// the offset is never positive.
-					temp = Instantiate(Level25.boss, new Vector3(go.transform.position.x + r.Next(-1, 1), go.transform.position.y, go.transform.position.z + r.Next(-1, 1)), go.transform.rotation) as GameObject;
+					// Next(-1, 2) returns -1, 0 or 1 because the upper bound is exclusive.
+					temp = Instantiate(Level25.boss, new Vector3(go.transform.position.x + r.Next(-1, 2), go.transform.position.y, go.transform.position.z + r.Next(-1, 2)), go.transform.rotation) as GameObject;
 					temp.transform.localScale = new Vector3(temp.transform.localScale.x * 0.7f, temp.transform.localScale.y * 0.7f, temp.transform.localScale.z * 0.7f);
 					if (temp != null)
 					{

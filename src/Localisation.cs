@@ -901,7 +901,7 @@ public class Localisation : MonoBehaviour {
 			"Tempo-Durchschnittlich",
 			//45
 			"Rattenmänner - eine Kreuzung aus menschlichen Wesen und Nagetieren, die überall auftauchen können" + "\n\r" +
-			"Schaden-Mittelmäßig" + "\n\r" +
+			"Schaden-Gering" + "\n\r" +
 			"Tempo-Schnell",
 			//46
 			"Satyrn - Menschliche Wesen mit einer Art von Ziegenfüßen, denen die Titanen zugetan sind. Gleichzeitig sind sie mächtige und gefährliche Feinde" + "\n\r" +
@@ -1212,7 +1212,7 @@ public class Localisation : MonoBehaviour {
 			//16
 			"I giorni trascorsi vagando nel labirinto hanno stancato le tue truppe. Vi siete persi e state affrontando un altro nuovo agguato della morte vivente.",
 			//17
-			"Le sacerdotesse si sono offerte di compiere un rituale che ti aiuterà ad attraversare il labirinto ma che richiede grandi sacrifici. Per fortuna nella zona ci sono pochi mostri!",
+			"Le sacerdotesse si sono offerte di compiere un rituale che ti aiuterà ad attraversare il labirinto ma che richiede grandi sacrifici. Per fortuna nella zona ci sono abbastanza mostri!",
 			//18
 			"Dopo aver ricevuto la benedizione di Ade, il tuo esercito si imbatte in un tesoro. Sfortunatamente i mostri lo stanno saccheggiando. Devi fermare questi predoni poiché ti servono queste ricchezze.",
 			//19
@@ -1662,7 +1662,7 @@ public class Localisation : MonoBehaviour {
 			"Velocidad-Rápido",
 			//46
 			"Sátiros: humanos con algunas características de cabra, favoritos de los Titanes, y unos enemigos poderosos y peligrosos" + "\n\r" +
-			"Daño-High" + "\n\r" +
+			"Daño-Alto" + "\n\r" +
 			"Velocidad-Lento",
 			//47
 			"Campesinos no-muertos: trabajadores humanos difuntos devueltos a la vida por los Titanes" + "\n\r" +
@@ -1695,7 +1695,7 @@ public class Localisation : MonoBehaviour {
 			//54
 			"Dragones: retoños del Gran Dragón de la montaña, son una de las criaturas más peligrosas al servicio de los Titanes" + "\n\r" +
 			"Daño-Alto" + "\n\r" +
-			"Velocidad-Rápido",
+			"Velocidad-Lento",
 			//55
 			"Treants: árboles andantes despertados por el demonio, son peligrosos por su locura" + "\n\r" +
 			"Daño-Medio" + "\n\r" +
@@ -1746,12 +1746,12 @@ public class Localisation : MonoBehaviour {
 			//67
 			"Arqueros de Apolo" + "\n\r" +
 			"-radio grande" + "\n\r" +		
-			"-Daño lento" + "\n\r" +
+			"-Daño Bajo" + "\n\r" +
 			"-radio y velocidad aumentados",
 			//68
 			"Arqueros de Helios" + "\n\r" +
 			"-radio medio" + "\n\r" +		
-			"-Daño lento" + "\n\r" +
+			"-Daño Bajo" + "\n\r" +
 			"-queman a los enemigos con fuego",
 			//69
 			"Sacerdotisas" + "\n\r" +
@@ -2149,16 +2149,16 @@ public class Localisation : MonoBehaviour {
 			//72
 			"Heróis" + "\n\r" +
 			"-raio Médio" + "\n\r" +	
-			"-baixo",
+			"-lento",
 			//73
 			"Heróis de Hades" + "\n\r" +
 			"-raio Médio" + "\n\r" +
-			"-baixo" + "\n\r" +		
+			"-lento" + "\n\r" +		
 			"-petrificam",
 			//74
 			"Heróis de Poseidon" + "\n\r" +
 			"-raio Médio" + "\n\r" +	
-			"-baixo" + "\n\r" +	
+			"-lento" + "\n\r" +	
 			"-diminuem",
 			//75
 			"Colosso" + "\n\r" +

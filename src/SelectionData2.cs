@@ -51,8 +51,8 @@ public class SelectionData2 : MonoBehaviour {
 					
 					// Pushes the menu down so the upgrade button, 1.7 button sizes above center,
 					// is not cut off at the top edge.
-					if(center.y-(buttonSize*1.5f)<0){
-						center.y-=center.y-(buttonSize*1.5f);
+					if(center.y-(buttonSize*1.7f)<0){
+						center.y-=center.y-(buttonSize*1.7f);
 					}
 					sellRect = new Rect(center.x - buttonSize/2f, center.y+buttonSize*0.55f, buttonSize, buttonSize);
 					sellPriceRect = new Rect(center.x - buttonSize/2f, center.y+buttonSize*0.55f+buttonSize*0.8f, buttonSize, buttonSize*0.3f);

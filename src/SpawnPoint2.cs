@@ -10,7 +10,7 @@ using System.Collections.Generic;
 public class SpawnPoint2 : MonoBehaviour {
 	public List<roundGen> rounds;
 	public Transform[] spawnpoints;
-	private List<float>[] nextspawn;
+	private List<List<float>> nextspawn;
 	public static int currentWave = 0;
 	private int deletedWave;
 	public float levelStartTime {
@@ -37,9 +37,9 @@ public class SpawnPoint2 : MonoBehaviour {
 		deletedWave = 0;
 		vt = GameObject.Find("Camera").GetComponent<VictoryTerms>();
 		int sum = 0;
-			nextspawn = new List<float>[rounds.Count];
+			nextspawn = new List<List<float>>();
 			for(int i=0; i<rounds.Count; i++) {
-				nextspawn[i] = new List<float>();
+				nextspawn.Add(new List<float>());
 				for(int j=0; j<rounds[i].props.Count; j++) {
 					nextspawn[i].Add(0.0f);
 					// Difficulty 2 leaves counts unchanged, each step adds or removes 10%; 10
@@ -77,18 +77,17 @@ public class SpawnPoint2 : MonoBehaviour {
 			}
 				
 				for(int r=0; r<rounds.Count; r++) {
-				for(int p=0; p<rounds[r].props.Count; p++) {
+				for(int p=0; r<rounds.Count && p<rounds[r].props.Count; p++) {
 					if(rounds[r].props[p].waveTime <= 0) {
-						// nextspawn keeps its original wave indexing while rounds shrink, so
-						// deletedWave offsets r back to the original wave.
-						if(Time.timeSinceLevelLoad - levelStartTime > nextspawn[r+deletedWave][p]) {
+						// nextspawn shrinks with rounds, so it keeps the same indexing.
+						if(Time.timeSinceLevelLoad - levelStartTime > nextspawn[r][p]) {
 							
 							if(rounds[r].props[p].monstersName == "Harpy" || rounds[r].props[p].monstersName == "Grifon") {
 								vt.wave--;
 								// Flying enemies take the last pooled entry and do not enter
 								// onSceneUnits; instead they reduce the victory counter right
 								// away.
-								nextspawn[r+deletedWave][p] = Time.timeSinceLevelLoad-levelStartTime+monsters[r][p][rounds[r].props[p].monsterCount-1].GetComponent<WaypointFly>().delay;
+								nextspawn[r][p] = Time.timeSinceLevelLoad-levelStartTime+monsters[r][p][rounds[r].props[p].monsterCount-1].GetComponent<WaypointFly>().delay;
 								monsters[r][p][rounds[r].props[p].monsterCount-1].SetActive(true);
 								// On map level 6 the first flyer freezes time and shows the swipe
 								// hint until Swipe sets tutorSwipe.
@@ -128,7 +127,7 @@ public class SpawnPoint2 : MonoBehaviour {
 								if(Application.loadedLevel>16 && Application.loadedLevel<22) {
 									sourceOnSceneUnits[sourceOnSceneUnits.Count-1].transform.localScale = new Vector3(sourceOnSceneUnits[sourceOnSceneUnits.Count-1].transform.localScale.x*0.7f, sourceOnSceneUnits[sourceOnSceneUnits.Count-1].transform.localScale.y*0.7f, sourceOnSceneUnits[sourceOnSceneUnits.Count-1].transform.localScale.z*0.7f);
 									}
-									nextspawn[r+deletedWave][p] = Time.timeSinceLevelLoad-levelStartTime+sourceOnSceneUnits[sourceOnSceneUnits.Count-1].GetComponent<WaypointFollower2>().delay;
+									nextspawn[r][p] = Time.timeSinceLevelLoad-levelStartTime+sourceOnSceneUnits[sourceOnSceneUnits.Count-1].GetComponent<WaypointFollower2>().delay;
 							}
 							
 							// Counting down selects the next pool entry from the end, so the list
@@ -141,10 +140,12 @@ public class SpawnPoint2 : MonoBehaviour {
 								// aligned.
 								rounds[r].props.RemoveAt(p);
 								monsters[r].RemoveAt(p);
+								nextspawn[r].RemoveAt(p);
 								if(rounds[r].props.Count == 0) {
 									deletedWave++;
 									rounds.RemoveAt(r);
 									monsters.RemoveAt(r);
+									nextspawn.RemoveAt(r);
 								}
 							if(rounds.Count==0) {
 								return;

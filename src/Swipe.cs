@@ -61,10 +61,9 @@ public class Swipe : MonoBehaviour {
 							BuildingManager2.click = false;
 							SelectionData2.selected = null;
 						}
-						// Reset only after a valid swipe; a short tap keeps the earlier target for
-						// the next gesture.
-						hitObject=null;
 					}
+					// Reset after every gesture, so a short drag keeps no target for the next one.
+					hitObject=null;
 					break;
 			}				
 		}

@@ -78,6 +78,13 @@ public class BossTests : Fresh
 		Assert.Equal(20, skeletons.Count);
 		Assert.All(skeletons, s => Assert.Equal(titan.GetComponent<WaypointFollower2>().curwaypoint, s.GetComponent<WaypointFollower2>().curwaypoint));
 		Assert.Equal(titan.transform.position.z, skeletons.Max(s => s.transform.position.z), 0);
+		// a replay starts again from the full wave
+		Application.LoadLevel(11);
+		Run("wait 0.1");
+		if (Find("Panel - Tower"))
+			Run("click Button - ClosePlay");
+		Run("wait 28");
+		Assert.Equal(20, All("skeleton1(Clone)").Count);
 	}
 
 	[Fact]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -195,6 +196,30 @@ public class RuleTests : Fresh
 		Assert.True(Hp(m) > 112 - 31);
 		Run("wait 3");
 		Assert.Equal(112 - 16 - 15, Hp(m));
+		// a burn time that is no whole number of ticks ends too: 2.5 s burns three times
+		m.GetComponent<Health2>().StartTimeDamage(5, 2.5f, 1, 0, 0);
+		Run("wait 6");
+		Assert.Equal(112 - 31 - 15, Hp(m));
+	}
+
+	[Fact]
+	public void EntriesAndWavesThatRunOutLeaveTheOthersOnTheirOwnTimers()
+	{
+		Quiet();
+		// wave 1: one minotaur, then centaurs; wave 2, the last: one harpy; all start at once
+		SpawnPoint2 sp = new GameObject("Spawner").AddComponent<SpawnPoint2>();
+		sp.spawnpoints = new[] { GameObject.Find("Spawn Point").transform };
+		sp.rounds = new List<SpawnPoint2.roundGen> {
+			new SpawnPoint2.roundGen { props = new List<SpawnPoint2.waveProps> {
+				new SpawnPoint2.waveProps { monstersName = "Mino1", monsterCount = 1 },
+				new SpawnPoint2.waveProps { monstersName = "Kentavr1", monsterCount = 4 } } },
+			new SpawnPoint2.roundGen { props = new List<SpawnPoint2.waveProps> {
+				new SpawnPoint2.waveProps { monstersName = "Harpy", monsterCount = 1 } } },
+		};
+		Run("wait 1.8");
+		// the minotaur and the harpy are gone in the first spawning frame; the centaurs follow a frame later and 1.5 s apart
+		Assert.Equal(2, SpawnPoint2.onSceneUnits.Count(u => u.name == "Kentavr1(Clone)"));
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception in SpawnPoint2"));
 	}
 
 	[Fact]
