@@ -825,9 +825,7 @@ public class BuildingManager2 : MonoBehaviour
 	{
 		// Waits 0.05 s so any removeClick started on the same release has finished first.
 		yield return new WaitForSeconds(0.05f);
-		Ray ray1;
-		ray1 = new Ray();
-		ray1 = Camera.main.ScreenPointToRay (Input.mousePosition);    
+		Ray ray1 = Camera.main.ScreenPointToRay (Input.mousePosition);    
 		// 512 is 1 << 9, so the raycast hits only layer 9.
 		int layerMask = 512;
 		Physics.Raycast (ray1, out hit, 300f, layerMask);

@@ -120,8 +120,7 @@ public class BuildingSelection2 : MonoBehaviour
         if (Input.GetMouseButtonUp(0))
         {
             RaycastHit hit;
-            Ray ray = new Ray();
-            ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             // Only Invisible Colliders (Layer 9)
             int opertionMask = (1 << 9);
 			

@@ -123,11 +123,11 @@ public class ClickAction : MonoBehaviour {
 				}				
 				break;
 			case ActionType.Shop:				
-				(transform.GetComponentInChildren<UILabel>() as UILabel).text = ServiceData.ConvertToGems(ServiceData.qwerty).ToString();
+				transform.GetComponentInChildren<UILabel>().text = ServiceData.ConvertToGems(ServiceData.qwerty).ToString();
 				break;
 			case ActionType.BuyTalent:
 				if(TalentClick.talent == null) return;
-				(transform.GetChild(0).GetComponent<UILabel>() as UILabel).text = TalentClick.talent.price.ToString();
+				transform.GetChild(0).GetComponent<UILabel>().text = TalentClick.talent.price.ToString();
 				break;
 			case ActionType.PowerClick:
 				int ix = int.Parse(name) - 1;
@@ -151,7 +151,7 @@ public class ClickAction : MonoBehaviour {
 				// powerUpIndex stays 0 until a PowerClick has been pressed, and 0 would index -1
 				// below.
 				if(powerUpIndex == 0) return;
-				(transform.GetChild(0).GetComponent<UILabel>() as UILabel).text = ServiceData.powerUpPrices[powerUpIndex-1].ToString();
+				transform.GetChild(0).GetComponent<UILabel>().text = ServiceData.powerUpPrices[powerUpIndex-1].ToString();
 				break;
 			case ActionType.Levels:
 				// The parent's name is the level number, starting at 1. The level string holds one
@@ -183,48 +183,48 @@ public class ClickAction : MonoBehaviour {
 				if(ServiceData.tutorStep <15){
 							GetComponent<UISprite>().enabled = false;							
 							collider.enabled = false;
-							(transform.GetChild(0).GetComponent<UILabel>() as UILabel).enabled = false;							
+							transform.GetChild(0).GetComponent<UILabel>().enabled = false;							
 				}else{
 							GetComponent<UISprite>().enabled = true;							
 							collider.enabled = true;
-							(transform.GetChild(0).GetComponent<UILabel>() as UILabel).enabled = true;							
+							transform.GetChild(0).GetComponent<UILabel>().enabled = true;							
 				}
 				if(ServiceData.difficulty == 1){ 
-					(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.white;
+					transform.GetChild(0).GetComponent<UILabel>().color = Color.white;
 				}else{
-					(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
+					transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
 				}
 				break;
 			case ActionType.Medium:
 				if(ServiceData.tutorStep <15){
 							GetComponent<UISprite>().enabled = false;							
 							collider.enabled = false;
-							(transform.GetChild(0).GetComponent<UILabel>() as UILabel).enabled = false;							
+							transform.GetChild(0).GetComponent<UILabel>().enabled = false;							
 				}else{
 							GetComponent<UISprite>().enabled = true;							
 							collider.enabled = true;
-							(transform.GetChild(0).GetComponent<UILabel>() as UILabel).enabled = true;							
+							transform.GetChild(0).GetComponent<UILabel>().enabled = true;							
 				}
 				if(ServiceData.difficulty == 2){ 
-					(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.white;
+					transform.GetChild(0).GetComponent<UILabel>().color = Color.white;
 				}else{
-					(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
+					transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
 				}
 				break;
 			case ActionType.Hard:
 				if(ServiceData.tutorStep <15){
 							GetComponent<UISprite>().enabled = false;							
 							collider.enabled = false;
-							(transform.GetChild(0).GetComponent<UILabel>() as UILabel).enabled = false;							
+							transform.GetChild(0).GetComponent<UILabel>().enabled = false;							
 				}else{
 							GetComponent<UISprite>().enabled = true;							
 							collider.enabled = true;
-							(transform.GetChild(0).GetComponent<UILabel>() as UILabel).enabled = true;							
+							transform.GetChild(0).GetComponent<UILabel>().enabled = true;							
 				}
 				if(ServiceData.difficulty == 3){ 
-					(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.white;
+					transform.GetChild(0).GetComponent<UILabel>().color = Color.white;
 				}else{
-					(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
+					transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
 				}
 				break;			
 			case ActionType.Spell1:
@@ -232,7 +232,7 @@ public class ClickAction : MonoBehaviour {
 				// zeroed, so no leftover fade from an earlier pick shows.
 				if(ServiceData.power != 1){
 					GetComponent<UIButton>().defaultColor = Color.gray;
-					twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+					twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 					twa.from = 0; twa.to = 0; twa.duration = 0; twa.delay = 0; twa.ResetToBeginning();
 				}else{GetComponent<UIButton>().defaultColor = Color.white;}
 				GetComponent<UIButton>().UpdateColor(false);
@@ -240,7 +240,7 @@ public class ClickAction : MonoBehaviour {
 			case ActionType.Spell2:
 				if(ServiceData.power != 2){
 					GetComponent<UIButton>().defaultColor = Color.gray;
-					twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+					twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 					twa.from = 0; twa.to = 0; twa.duration = 0; twa.delay = 0; twa.ResetToBeginning();
 				}else{GetComponent<UIButton>().defaultColor = Color.white;}
 				GetComponent<UIButton>().UpdateColor(false);
@@ -248,7 +248,7 @@ public class ClickAction : MonoBehaviour {
 			case ActionType.Spell3:
 				if(ServiceData.power != 3){
 					GetComponent<UIButton>().defaultColor = Color.gray;
-					twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+					twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 					twa.from = 0; twa.to = 0; twa.duration = 0; twa.delay = 0; twa.ResetToBeginning();
 				}else{GetComponent<UIButton>().defaultColor = Color.white;}
 				GetComponent<UIButton>().UpdateColor(false);
@@ -256,14 +256,14 @@ public class ClickAction : MonoBehaviour {
 			case ActionType.Spell4:
 				if(ServiceData.power != 4){
 					GetComponent<UIButton>().defaultColor = Color.gray;
-					twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+					twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 					twa.from = 0; twa.to = 0; twa.duration = 0; twa.delay = 0; twa.ResetToBeginning();
 				}else{GetComponent<UIButton>().defaultColor = Color.white;}
 				GetComponent<UIButton>().UpdateColor(false);
 				break;
 			case ActionType.Spell5:
 				if(ServiceData.power != 5){
-					GetComponent<UIButton>().defaultColor = Color.gray;twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+					GetComponent<UIButton>().defaultColor = Color.gray;twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 					twa.from = 0; twa.to = 0; twa.duration = 0; twa.delay = 0; twa.ResetToBeginning();
 				}else{GetComponent<UIButton>().defaultColor = Color.white;}
 				GetComponent<UIButton>().UpdateColor(false);
@@ -339,7 +339,7 @@ public class ClickAction : MonoBehaviour {
 			case ActionType.Spell1: 
 				ServiceData.SavePower(1);
 				transform.parent.GetComponent<UpdateSpells>().Click();
-				twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+				twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 				// The chosen spell's child shows fully, then after a 2 second delay fades out over
 				// 2 seconds.
 				twa.from = 1; twa.to = 0; twa.duration = 2; twa.delay = 2; twa.ResetToBeginning();
@@ -348,28 +348,28 @@ public class ClickAction : MonoBehaviour {
 			case ActionType.Spell2: 
 				ServiceData.SavePower(2);
 				transform.parent.GetComponent<UpdateSpells>().Click();
-				twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+				twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 				twa.from = 1; twa.to = 0; twa.duration = 2; twa.delay = 2; twa.ResetToBeginning();
 				twa.enabled = true;
 				break;
 			case ActionType.Spell3: 
 				ServiceData.SavePower(3);
 				transform.parent.GetComponent<UpdateSpells>().Click();
-				twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+				twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 				twa.from = 1; twa.to = 0; twa.duration = 2; twa.delay = 2; twa.ResetToBeginning();
 				twa.enabled = true;
 				break;
 			case ActionType.Spell4: 
 				ServiceData.SavePower(4);
 				transform.parent.GetComponent<UpdateSpells>().Click();
-				twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+				twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 				twa.from = 1; twa.to = 0; twa.duration = 2; twa.delay = 2; twa.ResetToBeginning();
 				twa.enabled = true;
 				break;
 			case ActionType.Spell5: 
 				ServiceData.SavePower(5);
 				transform.parent.GetComponent<UpdateSpells>().Click();
-				twa = transform.GetChild(0).GetComponent<TweenAlpha>() as TweenAlpha;
+				twa = transform.GetChild(0).GetComponent<TweenAlpha>();
 				twa.from = 1; twa.to = 0; twa.duration = 2; twa.delay = 2; twa.ResetToBeginning();
 				twa.enabled = true;
 				break;
@@ -555,19 +555,19 @@ public class ClickAction : MonoBehaviour {
 				DescStar.SetActive(true);
 				break;
 			case ActionType.Easy: 
-				(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.white; ServiceData.SaveDifficulty(1);
-				(GameObject.Find("Button - Hard").transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
-				(GameObject.Find("Button - Medium").transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
+				transform.GetChild(0).GetComponent<UILabel>().color = Color.white; ServiceData.SaveDifficulty(1);
+				GameObject.Find("Button - Hard").transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
+				GameObject.Find("Button - Medium").transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
 				break;
 			case ActionType.Medium: 
-				(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.white; ServiceData.SaveDifficulty(2);
-				(GameObject.Find("Button - Easy").transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
-				(GameObject.Find("Button - Hard").transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
+				transform.GetChild(0).GetComponent<UILabel>().color = Color.white; ServiceData.SaveDifficulty(2);
+				GameObject.Find("Button - Easy").transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
+				GameObject.Find("Button - Hard").transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
 				break;
 			case ActionType.Hard: 
-				(transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.white; ServiceData.SaveDifficulty(3);
-				(GameObject.Find("Button - Easy").transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
-				(GameObject.Find("Button - Medium").transform.GetChild(0).GetComponent<UILabel>() as UILabel).color = Color.black;
+				transform.GetChild(0).GetComponent<UILabel>().color = Color.white; ServiceData.SaveDifficulty(3);
+				GameObject.Find("Button - Easy").transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
+				GameObject.Find("Button - Medium").transform.GetChild(0).GetComponent<UILabel>().color = Color.black;
 				break;
 			case ActionType.Shop1:
 					GoogleIAB.Instance().Purchase("com.pelnonia.200cr");

@@ -18,11 +18,11 @@ public class Credits: MonoBehaviour
         alpha = 0;
         if (Screen.width > Screen.height)
         {
-        scale = (float)Screen.width * 0.004f;
+        scale = Screen.width * 0.004f;
         }
         else
         {
-            scale=(float)Screen.height* 0.004f;
+            scale=Screen.height* 0.004f;
         }
         button.fontSize=(int)(4.5f*scale);
         text1.fontSize=(int)(6f*scale);

@@ -69,7 +69,7 @@ public class FlyToTower : MonoBehaviour {
 				indexColumns = 0;
 			}
 			
-			Vector2 offset = new Vector2 (((float)1 / columns) * (float)indexColumns, ((float)1 / rows) * (float)indexRows);
+			Vector2 offset = new Vector2 (((float)1 / columns) * indexColumns, ((float)1 / rows) * indexRows);
 			transform.renderer.material.SetTextureOffset ("_MainTex", offset);
 			// 15 frames per second means one frame every 1/15 of a second.
 			yield return new WaitForSeconds (1 / framesPerSecond);

@@ -25,7 +25,7 @@ public class GameController : MonoBehaviour
     void Update()
     {
         // Until a level has been set up, hp is null and the labels stay as they are.
-        if (!(bool)hp) return;
+        if (!hp) return;
         
         gold.text = ServiceData.money.ToString();
         // Shown as current wave over total waves, for example "3/10".

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 /// <summary>
 /// Health for units and buildings: picks health by difficulty, applies damage and damage over time,
@@ -138,8 +137,6 @@ public class Health2 : MonoBehaviour {
     /// </summary>
     private void DeleteBuilding()
     {
-        var unityParams = new Dictionary<string, string>();
-        unityParams.Add("Level", (Application.loadedLevel - 1).ToString());
         isLose = true;
         // Random.Range with ints excludes the upper bound, so index is 0 or 1.
         index = Random.Range(0, 2);

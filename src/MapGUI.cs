@@ -92,14 +92,14 @@ public class MapGUI : MonoBehaviour
 			RaycastHit intersect;
 			// Only layer 0 is hit, within 300 units. The drag works from the difference between
 			// where the touch started and where it is now.
-			Physics.Raycast(ray, out intersect, (float)300, 1);
+			Physics.Raycast(ray, out intersect, 300f, 1);
 			startPosition = intersect.point;
 		}
 		if (iTouchStateFlag == 1)
 		{
 			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			RaycastHit intersect;
-			Physics.Raycast(ray, out intersect, (float)300, 1);
+			Physics.Raycast(ray, out intersect, 300f, 1);
 			Vector3 pos1 = intersect.point;
 			pos += startPosition - pos1;
 			pos.z = Camera.main.transform.position.z;
@@ -112,7 +112,7 @@ public class MapGUI : MonoBehaviour
 			iTouchStateFlag = 0;
 			// On release, a zero-length 2D ray at the touch point finds a level button on layer
 			// 11.
-			RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero, (float)10, 1 << 11);
+			RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero, 10f, 1 << 11);
 			if (!hit.transform) return;
 			hit.transform.GetComponent<ClickAction>().Click();
 		}

@@ -35,7 +35,7 @@ public class SelectionData2 : MonoBehaviour {
 		if(selected != null){
 			GUI.depth = 1;
 			BuildingSelection2 buildingscript = selected.GetComponent<BuildingSelection2>();
-			if((bool)buildingscript) {
+			if(buildingscript) {
 				// Looks up styles and camera by name on every OnGUI call, so both objects must
 				// exist with exactly these names.
 				GUIStyles gs = GameObject.Find("__SaveLoad(Clone)").GetComponent<GUIStyles>();

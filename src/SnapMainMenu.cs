@@ -13,7 +13,7 @@ public class SnapMainMenu : MonoBehaviour {
 
         // Scales height by width relative to 2048: a 1024 wide texture with original height 600
         // becomes 300.
-        tex.height = (int)(height * ((float)tex.width / (float)2048f));
+        tex.height = (int)(height * (tex.width / 2048f));
 	}
 	
     void OnEnable()
@@ -22,7 +22,7 @@ public class SnapMainMenu : MonoBehaviour {
         if (height == 0)
             height = tex.height;
 
-        tex.height = (int)(height * ((float)tex.width / (float)2048f));
+        tex.height = (int)(height * (tex.width / 2048f));
     }
     void Start()
     {
@@ -30,7 +30,7 @@ public class SnapMainMenu : MonoBehaviour {
         if (height == 0)
             height = tex.height;
 
-        tex.height = (int)(height * ((float)tex.width / (float)2048f));
+        tex.height = (int)(height * (tex.width / 2048f));
     }
 	void Update ()
     {
@@ -38,6 +38,6 @@ public class SnapMainMenu : MonoBehaviour {
         if (height == 0)
             height = tex.height;
 
-        tex.height = (int)(height * ((float)tex.width / (float)2048f));
+        tex.height = (int)(height * (tex.width / 2048f));
 	}
 }

@@ -32,8 +32,7 @@ public class Swipe : MonoBehaviour {
 				case TouchPhase.Moved:
 					// Only the first object hit during a drag is kept as the target.
 					if(hitObject==null) {
-								Ray ray = new Ray();
-								ray=Camera.main.ScreenPointToRay(touch.position);
+								Ray ray = Camera.main.ScreenPointToRay(touch.position);
 								RaycastHit hit;
 								int mask = 1 << 8;
 								Physics.Raycast(ray, out hit, 500, mask);
