@@ -756,8 +756,8 @@ public class BuildingManager2 : MonoBehaviour
 #endregion
 	private void buildTurret(int type)
 	{
-		// Checks the price at the template's current towerLevel, but line 743 subtracts the level
-		// 0 price.
+		// Checks the price at the template's current towerLevel, but the price subtracted below is
+		// the level 0 price.
 		if(ServiceData.money >= towers[type].GetComponent<TurretAI2>().BatP[towers[type].GetComponent<TurretAI2>().towerLevel].price)
 		{
 			OptionsMenu.am.Play(OptionsMenu.am.tower_placement);
@@ -857,21 +857,21 @@ public class BuildingManager2 : MonoBehaviour
         }
     }
 
-    public class Int32_
+    public class IntVector3
     {
         public int x;
         public int y;
         public int z;
 
-        public Int32_()
+        public IntVector3()
         {
         }
 
-        public void Int32_2()
+        public void Set()
         {
         }
 
-        public void Int32_2(Vector3 p)
+        public void Set(Vector3 p)
         {
             x = Mathf.RoundToInt(p.x);
             y = Mathf.RoundToInt(p.y);

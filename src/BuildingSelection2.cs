@@ -122,10 +122,10 @@ public class BuildingSelection2 : MonoBehaviour
             RaycastHit hit;
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             // Only Invisible Colliders (Layer 9)
-            int opertionMask = (1 << 9);
+            int operationMask = (1 << 9);
 			
 			//Гениально, этого не знал, метод пускает луч с определенного узла в определенное направление. На него реагируют только те объекты с коллайдерами, которые ему указали (layerMask)
-			Physics.Raycast(ray, out hit, 300.0f, opertionMask);
+			Physics.Raycast(ray, out hit, 300.0f, operationMask);
             
             // The ray missed every collider on that layer.
             if (hit.transform == null) return;

@@ -158,22 +158,22 @@ public class ClickAction : MonoBehaviour {
 				// comma-separated rating per level: "0" locked, "1" to "4" rising medal grades.
 				// Each child sprite deactivates itself unless its name matches the rating, so only
 				// one variant stays visible.
-				int in4 = int.Parse(transform.parent.name);
+				int levelNumber = int.Parse(transform.parent.name);
 				string[] stars = ServiceData.level.Split(','); 
-				if(stars[in4 - 1] == "0" && !gameObject.name.Contains("lock")){
+				if(stars[levelNumber - 1] == "0" && !gameObject.name.Contains("lock")){
 					gameObject.SetActive(false);
 				}
-				if(stars[in4 - 1] == "1" && !gameObject.name.Contains("normal")){
+				if(stars[levelNumber - 1] == "1" && !gameObject.name.Contains("normal")){
 					gameObject.SetActive(false);
-				}else if(stars[in4 - 1] == "2" && !gameObject.name.Contains("bronze")){
+				}else if(stars[levelNumber - 1] == "2" && !gameObject.name.Contains("bronze")){
 					gameObject.SetActive(false);					
-				}else if(stars[in4 - 1] == "3" && !gameObject.name.Contains("silver")){
+				}else if(stars[levelNumber - 1] == "3" && !gameObject.name.Contains("silver")){
 					 gameObject.SetActive(false);				
-				}else if(stars[in4 - 1] == "4" && !gameObject.name.Contains("gold")){
+				}else if(stars[levelNumber - 1] == "4" && !gameObject.name.Contains("gold")){
 					 gameObject.SetActive(false);					
 				}
 				// A locked level keeps its lock sprite but cannot be tapped.
-				if(stars[in4 - 1] == "0" && gameObject.name.Contains("lock")){
+				if(stars[levelNumber - 1] == "0" && gameObject.name.Contains("lock")){
 					 collider2D.enabled = false;
 				}
 				break;
@@ -548,11 +548,11 @@ public class ClickAction : MonoBehaviour {
 				}else {
 							arrowPlay.SetActive (false);
 				}
-				GameObject DescStar = GameObject.Find ("Desc");
-				DescStar.GetComponent<UILocalize>().key = "level"+(MapGUI.level - 1).ToString();					
+				GameObject desc = GameObject.Find ("Desc");
+				desc.GetComponent<UILocalize>().key = "level"+(MapGUI.level - 1).ToString();					
 				// Toggling the object off and on makes UILocalize apply the new key at once.
-				DescStar.SetActive(false);
-				DescStar.SetActive(true);
+				desc.SetActive(false);
+				desc.SetActive(true);
 				break;
 			case ActionType.Easy: 
 				transform.GetChild(0).GetComponent<UILabel>().color = Color.white; ServiceData.SaveDifficulty(1);

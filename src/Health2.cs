@@ -135,7 +135,7 @@ public class Health2 : MonoBehaviour {
     /// Triggers defeat: resets power-ups, plays the lose sound, stops recording, shows the lose
     /// panel and pauses time.
     /// </summary>
-    private void DeleteBuilding()
+    private void Lose()
     {
         isLose = true;
         // Random.Range with ints excludes the upper bound, so index is 0 or 1.
@@ -237,9 +237,9 @@ public class Health2 : MonoBehaviour {
 
         if (deadchar)
         {
-            GameObject parOK = Instantiate(deadchar, transform.position, Quaternion.identity) as GameObject;
+            GameObject corpse = Instantiate(deadchar, transform.position, Quaternion.identity) as GameObject;
             // The corpse carries the same money value that is added to the player's money below.
-            parOK.GetComponent<TimedObjectDestructor2>().money = (int)(pointsadd * apollonMul * ServiceData.talentsEffects[7]);
+            corpse.GetComponent<TimedObjectDestructor2>().money = (int)(pointsadd * apollonMul * ServiceData.talentsEffects[7]);
         }
 		if (unit) {
 
@@ -317,7 +317,7 @@ public class Health2 : MonoBehaviour {
 			
 			if (Application.loadedLevel == 10)
 			{
-				LevelsCustomScript.Level9Srcipt(this.gameObject);
+				LevelsCustomScript.Level9Script(this.gameObject);
 			}
             if (Application.loadedLevel == 27)
             {
@@ -329,7 +329,7 @@ public class Health2 : MonoBehaviour {
 		}
 		if(building){
 			
-            DeleteBuilding();
+            Lose();
 		}else
 		{
 			// Units are deactivated and renamed "used" instead of being destroyed, so the object

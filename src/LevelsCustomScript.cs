@@ -280,11 +280,11 @@ public class LevelsCustomScript : MonoBehaviour
 	/// </summary>
 	public static void Level13Script()
 	{
-		GameObject flag = GameObject.Find("Building Manager");
+		GameObject buildingManager = GameObject.Find("Building Manager");
 		Level13.towers.Clear();
-		for (int i = 0; i < flag.transform.GetChildCount(); i++)
+		for (int i = 0; i < buildingManager.transform.GetChildCount(); i++)
 		{
-			Transform child = flag.transform.GetChild(i);
+			Transform child = buildingManager.transform.GetChild(i);
 			if(child.name == "Flag")
 				continue;
 			Level13.towers.Add(child);                                                
@@ -303,13 +303,13 @@ public class LevelsCustomScript : MonoBehaviour
 	/// </summary>
 	public IEnumerator Level30Script(GameObject boss)
 	{
-		GameObject flag = GameObject.Find("Building Manager");
+		GameObject buildingManager = GameObject.Find("Building Manager");
 		boss.GetComponent<WaypointFollower2>().speed = 0;
 
 		Level30.towers.Clear();
-		for (int i = 0; i < flag.transform.GetChildCount(); i++)
+		for (int i = 0; i < buildingManager.transform.GetChildCount(); i++)
 		{
-			Transform child = flag.transform.GetChild(i);
+			Transform child = buildingManager.transform.GetChild(i);
 			if(child.name == "Flag" || child.name == "Stone")
 				continue;
 			Level30.towers.Add(child);                                                
@@ -399,7 +399,7 @@ public class LevelsCustomScript : MonoBehaviour
 	/// Replaces a dying Mino or sat with the matching skeleton or ghost on the same path and
 	/// waypoint. Other names spawn nothing.
 	/// </summary>
-	public static void Level9Srcipt(GameObject go)
+	public static void Level9Script(GameObject go)
 	{
 		GameObject temp = null;
 		switch(go.name)

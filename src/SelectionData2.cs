@@ -81,7 +81,7 @@ public class SelectionData2 : MonoBehaviour {
 						} else {
 							// Dimming only signals that gold is short; the button still reacts, so
 							// price checks are left to UpgradeBuilding.
-							Color defolt = GUI.color;
+							Color oldColor = GUI.color;
 							if(selected.GetComponent<TurretAI2>().BatP[selected.GetComponent<TurretAI2>().towerLevel+1].price>ServiceData.money){
 								GUI.color = new Color(1, 1, 1, 0.5f);
 							}
@@ -94,7 +94,7 @@ public class SelectionData2 : MonoBehaviour {
 							GUI.Box(upPriceRect, selected.GetComponent<TurretAI2>().BatP[selected.GetComponent<TurretAI2>().towerLevel+1].price.ToString(), gs.button);
 							// GUI.color must be restored or every later widget would stay half
 							// transparent.
-							GUI.color=defolt;
+							GUI.color=oldColor;
 						}
 						
 						infoBoxRect = new Rect(center.x - buttonSize*0.9f, center.y-buttonSize*0.5f, buttonSize*2f, buttonSize*0.35f);
@@ -135,13 +135,13 @@ public class SelectionData2 : MonoBehaviour {
 						// The string "null", not a null reference, marks a tower with no
 						// specialisation; it shows a dimmed MAX and stops drawing.
 						if (selected.GetComponent<BuildingSelection2>().upgradeobject1=="null") {
-							Color defolt = GUI.color;
+							Color oldColor = GUI.color;
 							GUI.color = new Color(1f,1f,1f,0.5f);
 							upRect = new Rect(center.x - buttonSize/2f, center.y-buttonSize*1.7f, buttonSize, buttonSize);
 							upPriceRect = new Rect(center.x - buttonSize/2f, center.y-buttonSize*1.7f+buttonSize*0.8f, buttonSize, buttonSize*0.3f);	
 							GUI.Box(upRect,string.Empty, gs.upgradeStyle);
 							GUI.Box(upPriceRect, "MAX", gs.button);
-							GUI.color = defolt;
+							GUI.color = oldColor;
 							return;
 						} else {
 						upRect = new Rect(center.x - buttonSize*1.6f, center.y-buttonSize/2f, buttonSize, buttonSize);
@@ -150,7 +150,7 @@ public class SelectionData2 : MonoBehaviour {
 							if(ServiceData.towerLevels[int.Parse(selected.name[5].ToString())-1,2]>Application.loadedLevel-1){
 								GUI.Box(upRect,string.Empty,gs.button_lock);
 							}else {
-								Color defolt = GUI.color;
+								Color oldColor = GUI.color;
 								if(selected.GetComponent<BuildingSelection2>().upgradeobject1cost>ServiceData.money){
 									GUI.color = new Color(1,1,1,0.5f);
 								}
@@ -179,14 +179,14 @@ public class SelectionData2 : MonoBehaviour {
 									}
 								}
 								GUI.Box(upPriceRect, selected.GetComponent<BuildingSelection2>().upgradeobject1cost.ToString(), gs.button);
-								GUI.color = defolt;
+								GUI.color = oldColor;
 							}
 							
 						relRect = new Rect(center.x + buttonSize/2f, center.y-buttonSize/2f, buttonSize, buttonSize);
 							if(ServiceData.towerLevels[int.Parse(selected.name[5].ToString())-1,3]>Application.loadedLevel-1){
 								GUI.Box(relRect,string.Empty,gs.button_lock);
 							}else {
-								Color defolt = GUI.color;
+								Color oldColor = GUI.color;
 								if(selected.GetComponent<BuildingSelection2>().upgradeobject2cost>ServiceData.money){
 									GUI.color = new Color(1,1,1,0.5f);
 								}
@@ -214,7 +214,7 @@ public class SelectionData2 : MonoBehaviour {
 									}
 								}
 								GUI.Box(relPriceRect, selected.GetComponent<BuildingSelection2>().upgradeobject2cost.ToString(), gs.button);
-								GUI.color = defolt;
+								GUI.color = oldColor;
 							}
 						}
 						

@@ -24,12 +24,12 @@ public class TouchBehavior : MonoBehaviour
 		Vector3 myPos = cube.transform.position;
 		myPos.z -= (setSize.z / 2);
 		
-		float temp1 = Camera.main.WorldToScreenPoint(myPos).x;
-		float temp2 = Camera.main.WorldToScreenPoint(myPos + setSize).x;
+		float leftpoint = Camera.main.WorldToScreenPoint(myPos).x;
+		float rightpoint = Camera.main.WorldToScreenPoint(myPos + setSize).x;
 		
 		// Screen-space width of the cube along z; sizeOfPixel then converts world z units to
 		// pixels.
-		sizeInPixel = Mathf.Abs(temp1) + Mathf.Abs(temp2);
+		sizeInPixel = Mathf.Abs(leftpoint) + Mathf.Abs(rightpoint);
 		sizeOfPixel = sizeInPixel / setSize.z;
 		
 		pos.x = Camera.main.transform.position.x;
